@@ -1,0 +1,269 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Vuforia;
+
+public class Catscriptt : MonoBehaviour, ITrackableEventHandler
+{
+    public GameObject ThisButton;
+    public GameObject IsButton;
+    public GameObject AButton;
+    public GameObject ObjButton;
+
+    public AudioSource thisAudio;
+    public AudioSource isAudio;
+    public AudioSource aAudio;
+    public AudioSource Obj4Audio;
+    public AudioSource AllAudio;
+
+    private TrackableBehaviour mTracker;
+
+    public AudioSource thisAudioUS;
+    public AudioSource isAudioUS;
+    public AudioSource aAudioUS;
+    public AudioSource Obj4AudioUS;
+    public AudioSource AllAudioUS;
+    public AudioSource AllAudioTel;
+
+    public Dropdown dropdownindex;
+    public int dropdownvalue;
+    int savedvalue;
+
+    bool mButton;
+
+    public float spellphowidth;
+    public float spellphoheight;
+    public Texture2D secondlang;
+    public Texture2D locallang;
+
+    void OnGUI()
+    {
+        if (mButton)
+        {
+            Color temp = GUI.backgroundColor;
+            GUI.backgroundColor = Color.clear;
+
+            if ((Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect((Screen.width - spellphowidth), (Screen.height - spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
+            {
+                if (dropdownvalue == 0)
+                {
+                    AllAudioUS.Play();
+                }
+                else
+                {
+                    AllAudioTel.Play();
+                }
+            }
+        }
+
+        if (mButton)
+        {
+            Color temp = GUI.backgroundColor;
+            GUI.backgroundColor = Color.clear;
+
+            if ((Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect((Screen.width - spellphowidth), (Screen.height - spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
+            {
+                AllAudio.Play();
+            }
+        }
+    }
+    void Update()
+    {
+        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
+
+        spellphowidth = Screen.width * 0.19f;
+        spellphoheight = Screen.height * 0.16f;
+    }
+
+    // Use this for initialization
+    void Start()
+    {
+
+        mTracker = GetComponent<TrackableBehaviour>();
+        if (mTracker)
+        {
+            mTracker.RegisterTrackableEventHandler(this);
+        }
+        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+    }
+
+    public void OnTrackableStateChanged(
+                                    TrackableBehaviour.Status previousStatus,
+                                    TrackableBehaviour.Status newStatus)
+    {
+        if (newStatus == TrackableBehaviour.Status.DETECTED ||
+            newStatus == TrackableBehaviour.Status.TRACKED ||
+            newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
+        {
+            OnTrackingFound();
+
+            ThisButton.SetActive(true);
+            IsButton.SetActive(true);
+            AButton.SetActive(true);
+            ObjButton.SetActive(true);
+
+            mButton = true;
+
+            if (dropdownindex.value == 0)
+            {
+                AllAudioUS.Play();
+            }
+            else
+            {
+                AllAudio.Play();
+            }
+
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
+        }
+        else
+        {
+            OnTrackingLost();
+
+            ThisButton.SetActive(false);
+            IsButton.SetActive(false);
+            AButton.SetActive(false);
+            ObjButton.SetActive(false);
+            mButton = false;
+
+            thisAudio.Stop();
+            isAudio.Stop();
+            aAudio.Stop();
+            Obj4Audio.Stop();
+            AllAudio.Stop();
+
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
+        }
+    }
+
+
+
+    private void OnTrackingFound()
+    {
+        Renderer[] rendererComponents = GetComponentsInChildren<Renderer>(true);
+        Collider[] colliderComponents = GetComponentsInChildren<Collider>(true);
+        Terrain[] terrainComponents = GetComponentsInChildren<Terrain>();
+        Canvas[] canvasComponents = GetComponentsInChildren<Canvas>();
+
+        // Enable rendering:
+        foreach (Renderer component in rendererComponents)
+        {
+            component.enabled = true;
+        }
+
+        // Enable colliders:
+        foreach (Collider component in colliderComponents)
+        {
+            component.enabled = true;
+        }
+
+        // Enable terrain:
+        foreach (Terrain component in terrainComponents)
+        {
+            component.enabled = true;
+        }
+
+        // Enable canvas':
+        foreach (Canvas component in canvasComponents)
+        {
+            component.enabled = true;
+        }
+
+        Debug.Log("Trackable " + mTracker.TrackableName + " found");
+    }
+
+
+    private void OnTrackingLost()
+    {
+        Renderer[] rendererComponents = GetComponentsInChildren<Renderer>(true);
+        Collider[] colliderComponents = GetComponentsInChildren<Collider>(true);
+        Terrain[] terrainComponents = GetComponentsInChildren<Terrain>();
+        Canvas[] canvasComponents = GetComponentsInChildren<Canvas>();
+
+        // Disable rendering:
+        foreach (Renderer component in rendererComponents)
+        {
+            component.enabled = false;
+        }
+
+        // Disable colliders:
+        foreach (Collider component in colliderComponents)
+        {
+            component.enabled = false;
+        }
+
+        // Disable terrain:
+        foreach (Terrain component in terrainComponents)
+        {
+            component.enabled = false;
+        }
+
+        // Disable canvas':
+        foreach (Canvas component in canvasComponents)
+        {
+            component.enabled = false;
+        }
+
+
+        Debug.Log("Trackable " + mTracker.TrackableName + " lost");
+    }
+
+    public void thisButton()
+    {
+        if (dropdownindex.value == 0)
+        {
+            thisAudioUS.Play();
+        }
+        else
+        {
+            thisAudio.Play();
+        }
+        isAudio.Stop();
+        aAudio.Stop();
+        Obj4Audio.Stop();
+    }
+
+    public void isButton()
+    {
+        thisAudio.Stop();
+        if (dropdownindex.value == 0)
+        {
+            isAudioUS.Play();
+        }
+        else
+        {
+            isAudio.Play();
+        }
+        aAudio.Stop();
+        Obj4Audio.Stop();
+    }
+    public void aButton()
+    {
+        thisAudio.Stop();
+        isAudio.Stop();
+        if (dropdownindex.value == 0)
+        {
+            aAudioUS.Play();
+        }
+        else
+        {
+            aAudio.Play();
+        }
+        Obj4Audio.Stop();
+    }
+    public void objectButton()
+    {
+        thisAudio.Stop();
+        isAudio.Stop();
+        aAudio.Stop();
+        if (dropdownindex.value == 0)
+        {
+            Obj4AudioUS.Play();
+        }
+        else
+        {
+            Obj4Audio.Play();
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using UnityEngine;
+using UnityEngine.SceneManagement; 
+using Vuforia;
+
+
+public class Ragscript : MonoBehaviour, ITrackableEventHandler
+{
+
+    public GameObject ThisButton;
+    public GameObject IsButton;
+    public GameObject AButton;
+    public GameObject ObjButton;
+
+
+    public AudioSource thisAudio;
+    public AudioSource isAudio;
+    public AudioSource aAudio;
+    public AudioSource Obj4Audio;
+    public AudioSource AllAudio;
+
+
+    private TrackableBehaviour mTracker;
+   
+
+
+
+
+    void Start()
+    {
+        mTracker = GetComponent<TrackableBehaviour>();
+
+        if (mTracker)
+        {
+            mTracker.RegisterTrackableEventHandler(this);
+        }
+
+
+    }
+
+    void Update()
+    {
+
+ 
+
+    }
+
+
+    /// <summary>
+    /// Implementation of the ITrackableEventHandler function called when the
+    /// tracking state changes.
+    /// </summary>
+    public void OnTrackableStateChanged(
+                                    TrackableBehaviour.Status previousStatus,
+                                    TrackableBehaviour.Status newStatus)
+    {
+        if (newStatus == TrackableBehaviour.Status.DETECTED ||
+            newStatus == TrackableBehaviour.Status.TRACKED ||
+            newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
+
+        {
+            OnTrackingFound();
+            ThisButton.SetActive(true);
+            IsButton.SetActive(true);
+            AButton.SetActive(true);
+            ObjButton.SetActive(true);
+
+            AllAudio.Play();
+
+        }
+        else
+        {
+            OnTrackingLost();
+            ThisButton.SetActive(false);
+            IsButton.SetActive(false);
+            AButton.SetActive(false);
+            ObjButton.SetActive(false);
+
+            thisAudio.Stop();
+            isAudio.Stop();
+            aAudio.Stop();
+            Obj4Audio.Stop();
+            AllAudio.Stop();
+
+        }
+    }
+
+
+    private void OnTrackingFound()
+    {
+        Renderer[] rendererComponents = GetComponentsInChildren<Renderer>(true);
+        Collider[] colliderComponents = GetComponentsInChildren<Collider>(true);
+        Terrain[] terrainComponents = GetComponentsInChildren<Terrain>();
+        Canvas[] canvasComponents = GetComponentsInChildren<Canvas>();
+
+
+
+        foreach (Renderer component in rendererComponents)
+        {
+            component.enabled = true;
+        }
+
+        foreach (Collider component in colliderComponents)
+        {
+            component.enabled = true;
+        }
+        foreach (Terrain component in terrainComponents)
+        {
+            component.enabled = true;
+        }
+        foreach (Canvas component in canvasComponents)
+        {
+            component.enabled = true;
+        }
+
+
+        Debug.Log("Trackable " + mTracker.TrackableName + " found");
+    }
+
+    private void OnTrackingLost()
+    {
+        Renderer[] rendererComponents = GetComponentsInChildren<Renderer>(true);
+        Collider[] colliderComponents = GetComponentsInChildren<Collider>(true);
+        Terrain[] terrainComponents = GetComponentsInChildren<Terrain>();
+        Canvas[] canvasComponents = GetComponentsInChildren<Canvas>();
+
+
+        foreach (Renderer component in rendererComponents)
+        {
+            component.enabled = false;
+        }
+
+        foreach (Collider component in colliderComponents)
+        {
+            component.enabled = false;
+        }
+        foreach (Terrain component in terrainComponents)
+        {
+            component.enabled = false;
+        }
+        foreach (Canvas component in canvasComponents)
+        {
+            component.enabled = false;
+        }
+
+        Debug.Log("Trackable " + mTracker.TrackableName + " lost");
+    }
+
+
+
+
+
+    //Buttons
+
+
+    public void thisButton()
+    {
+
+        thisAudio.Play();
+        isAudio.Stop();
+        aAudio.Stop();
+        Obj4Audio.Stop();
+    }
+
+    public void isButton()
+    {
+        thisAudio.Stop();
+        isAudio.Play();
+        aAudio.Stop();
+        Obj4Audio.Stop();
+   
+    }
+    public void aButton()
+    {
+        thisAudio.Stop();
+        isAudio.Stop();
+        aAudio.Play();
+        Obj4Audio.Stop();
+       
+    }
+
+    public void objectButton()
+    {
+        thisAudio.Stop();
+        isAudio.Stop();
+        aAudio.Stop();
+        Obj4Audio.Play();
+    }
+
+}

@@ -1,0 +1,410 @@
+using UnityEngine;
+using Vuforia;
+using System.IO;
+using System;
+using UnityEngine.UI;
+
+
+
+public class Satscriptt : MonoBehaviour, ITrackableEventHandler
+{ 
+    public GameObject ThisButton;
+    public GameObject IsButton;
+    public GameObject AButton;
+    public GameObject TheButton;
+    public GameObject ObjButton;
+    public GameObject Obj1Button;
+
+    public AudioSource thisAudio;
+    public AudioSource isAudio;
+    public AudioSource aAudio;
+    public AudioSource theAudio;
+    public AudioSource Obj4Audio;
+    public AudioSource Obj41Audio;
+    public AudioSource AllAudio;
+    private TrackableBehaviour mTracker;
+    private bool mShowGUIButton;
+    public float spellphowidth;
+    public float spellphoheight;
+    public float buttonwidth;
+    public float buttonheight;
+    public GameObject Swap;
+    // Photo Variables
+    public Texture2D Snap;
+    private int Screen_Shot_Count;
+    private bool Shot_Taken;
+    private string Screen_Shot_File_Name;
+    private string folder;
+    public AudioSource camclick;
+
+    public AudioSource thisAudioUS;
+    public AudioSource isAudioUS;
+    public AudioSource aAudioUS;
+    public AudioSource theAudioUS;
+
+    public AudioSource Obj4AudioUS;
+    public AudioSource Obj41AudioUS;
+    public AudioSource AllAudioUS;
+
+
+    public AudioSource AllAudioTel;
+
+    public Dropdown dropdownindex;
+    public int dropdownvalue;
+    int savedvalue;
+
+    private bool mButton = false;
+
+    public Texture2D secondlang;
+    public Texture2D locallang;
+
+    void OnGUI()
+    {
+        if (mButton == true)
+        {
+            Color stdColor = GUI.backgroundColor;
+            GUI.backgroundColor = Color.clear;
+            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight*1.9f, spellphowidth, spellphoheight), secondlang))
+            {
+                
+
+
+                
+                if (dropdownvalue == 0)
+                {
+                    AllAudioUS.Play();
+                }
+                else
+                {
+                    AllAudioTel.Play();
+                }
+
+
+            }
+        }
+
+        if (mButton == true)
+        {
+            Color stdColor = GUI.backgroundColor;
+            GUI.backgroundColor = Color.clear;
+            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
+            {
+                AllAudio.Play();
+            }
+        }
+    }
+
+
+    void Start()
+    {
+        mTracker = GetComponent<TrackableBehaviour>();
+        if (mTracker)
+        {
+            mTracker.RegisterTrackableEventHandler(this);
+        }
+       
+
+
+        folder = "/mnt/sdcard/DCIM/ABCLearn/";
+        if (!Directory.Exists(folder))
+        {
+            Directory.CreateDirectory(folder);
+        }
+       
+
+        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+
+    }
+    void Update()
+    {
+
+
+        spellphowidth = Screen.width * 0.19f;
+        spellphoheight = Screen.height * 0.16f;
+        buttonwidth = Screen.width * 0.16f;
+        buttonheight = Screen.height * 0.16f;
+
+       
+
+        //Audio
+
+        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
+    }
+    /// <summary>
+    /// Implementation of the ITrackableEventHandler function called when the
+    /// tracking state changes.
+    /// </summary>
+    public void OnTrackableStateChanged(
+                                    TrackableBehaviour.Status previousStatus,
+                                    TrackableBehaviour.Status newStatus)
+    {
+
+        if (newStatus == TrackableBehaviour.Status.DETECTED ||
+            newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED ||
+            newStatus == TrackableBehaviour.Status.TRACKED)
+        {
+
+
+            OnTrackingFound();
+            ThisButton.SetActive(true);
+            TheButton.SetActive(true);
+            IsButton.SetActive(true);
+            AButton.SetActive(true);
+            ObjButton.SetActive(true);
+            Obj1Button.SetActive(true);
+           
+
+            mButton = true;
+            if (dropdownindex.value == 0)
+            {
+                AllAudioUS.Play();
+               
+            }
+
+
+            else
+            {
+                AllAudio.Play();
+            }
+
+            // Find Game Object
+            GameObject Go_Hello = GameObject.Find("Canvas");
+
+            // Set Active State
+            Go_Hello.transform.Find("MSG").gameObject.SetActive(false);
+        }
+        else
+        {
+            OnTrackingLost();
+            ThisButton.SetActive(false);
+            TheButton.SetActive(false);
+            IsButton.SetActive(false);
+            AButton.SetActive(false);
+            ObjButton.SetActive(false);
+            Obj1Button.SetActive(false);
+           
+
+
+
+            mButton = false;
+            thisAudio.Stop();
+            theAudio.Stop();
+            isAudio.Stop();
+            aAudio.Stop();
+            Obj4Audio.Stop();
+            Obj41Audio.Stop();
+            AllAudio.Stop();
+            GameObject Go_Hello = GameObject.Find("Canvas");
+
+            // Set Active State
+            Go_Hello.transform.Find("MSG").gameObject.SetActive(true);
+        }
+    }
+
+    private void OnTrackingFound()
+    {
+        Renderer[] rendererComponents = GetComponentsInChildren<Renderer>(true);
+        Collider[] colliderComponents = GetComponentsInChildren<Collider>(true);
+        Terrain[] terrainComponents = GetComponentsInChildren<Terrain>();
+        Canvas[] canvasComponents = GetComponentsInChildren<Canvas>();
+
+        // Enable rendering:
+        foreach (Renderer component in rendererComponents)
+            component.enabled = true;
+
+        // Enable colliders:
+        foreach (Collider component in colliderComponents)
+            component.enabled = true;
+
+        // Enable terrains
+        foreach (Terrain terrain in terrainComponents)
+            terrain.enabled = true;
+
+        // Enable canvas
+        foreach (Canvas canvas in canvasComponents)
+            canvas.enabled = true;
+
+        Debug.Log("Trackable " + mTracker.TrackableName + " found");
+    }
+
+
+    private void OnTrackingLost()
+    {
+        Renderer[] rendererComponents = GetComponentsInChildren<Renderer>(true);
+        Collider[] colliderComponents = GetComponentsInChildren<Collider>(true);
+        Terrain[] terrainComponents = GetComponentsInChildren<Terrain>();
+        Canvas[] canvasComponents = GetComponentsInChildren<Canvas>();
+
+
+        // Disable rendering:
+        foreach (Renderer component in rendererComponents)
+            component.enabled = false;
+
+        // Disable colliders:
+        foreach (Collider component in colliderComponents)
+            component.enabled = false;
+
+
+        // Disable terrains
+        foreach (Terrain terrain in terrainComponents)
+            terrain.enabled = false;
+
+        // Disable canvas
+        foreach (Canvas canvas in canvasComponents)
+            canvas.enabled = false;
+
+        Debug.Log("Trackable " + mTracker.TrackableName + " lost");
+    }
+
+    //Buttons
+
+    public void thisButton()
+	{
+        if (dropdownindex.value == 0)
+        {
+            thisAudioUS.Play();
+            
+            
+        }
+        else
+        {
+            thisAudio.Play();
+        }
+        isAudio.Stop();
+		aAudio.Stop();
+        theAudio.Stop();
+   
+        Obj4Audio.Stop();
+        Obj41Audio.Stop();
+        AllAudio.Stop();
+
+    }
+
+
+	public void isButton()
+	{
+		thisAudio.Stop ();
+        if (dropdownindex.value == 0)
+        {
+            isAudioUS.Play();
+           
+        }
+        else
+        {
+            isAudio.Play();
+        }
+        aAudio.Stop ();
+        theAudio.Stop ();
+   
+        Obj4Audio.Stop ();
+        Obj41Audio.Stop ();
+        AllAudio.Stop();
+
+    }
+
+	public void aButton()
+	{
+		thisAudio.Stop ();
+		isAudio.Stop ();
+        if (dropdownindex.value == 0)
+        {
+            aAudioUS.Play();
+           
+        }
+        else
+        {
+            aAudio.Play();
+        }
+       
+        theAudio.Stop ();
+   
+        Obj4Audio.Stop ();
+        Obj41Audio.Stop ();
+        AllAudio.Stop();
+    }
+
+    public void theButton()
+    {
+        if (dropdownindex.value == 0)
+        {
+            theAudioUS.Play();
+            
+        }
+        else
+        {
+            theAudio.Play();
+        }
+        thisAudio.Stop();
+        isAudio.Stop();
+        aAudio.Stop();
+      
+        Obj4Audio.Stop();
+        Obj41Audio.Stop();
+        AllAudio.Stop();
+    }
+    public void objectButton()
+    {
+       
+        thisAudio.Stop();
+        isAudio.Stop();
+        aAudio.Stop();
+        theAudio.Stop();
+        if (dropdownindex.value == 0)
+        {
+            Obj4AudioUS.Play();
+        }
+        else
+        {
+            Obj4Audio.Play();
+        }
+        Obj41Audio.Stop();
+        AllAudio.Stop();
+    }
+
+    public void object1Button()
+    {
+
+        thisAudio.Stop();
+        isAudio.Stop();
+        aAudio.Stop();
+        theAudio.Stop();
+        if (dropdownindex.value == 0)
+        {
+            Obj41AudioUS.Play();
+        }
+        else
+        {
+            Obj41Audio.Play();
+        }
+        Obj4Audio.Stop();
+        AllAudio.Stop();
+    }
+
+    void Screenshot()
+    {
+        Screen_Shot_Count++;
+        Screen_Shot_File_Name = "ABCLearn_" + mTracker.TrackableName + "_" + DateTime.Now.ToString("yyyy-MM-dd-hh-mm-ss") + ".png";
+        Application.CaptureScreenshot(Screen_Shot_File_Name);
+    
+
+            
+        camclick.Play();
+      
+
+
+        Shot_Taken = true;
+        if (!IsInvoking("EnableGUI"))
+        {
+            Invoke("EnableGUI", 0.5f);
+        }
+    }
+
+    void EnableGUI()
+    {
+        mShowGUIButton = true;
+        Swap.gameObject.SetActive(true);
+    }
+
+
+}

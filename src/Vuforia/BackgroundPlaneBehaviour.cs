@@ -1,0 +1,9 @@
+/*
+ * Empty subclass: all behaviour comes from BackgroundPlaneAbstractBehaviour.
+ */
+namespace Vuforia
+{
+    public class BackgroundPlaneBehaviour : BackgroundPlaneAbstractBehaviour
+    {
+    }
+}

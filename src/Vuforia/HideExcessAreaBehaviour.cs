@@ -1,0 +1,9 @@
+/*
+ * Empty subclass: all behaviour comes from HideExcessAreaAbstractBehaviour.
+ */
+namespace Vuforia
+{
+    public class HideExcessAreaBehaviour : HideExcessAreaAbstractBehaviour
+    {
+    }
+}
