@@ -12,7 +12,6 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Vuforia;
-using SimpleJSON;
 using ZXing;
 using ZXing.QrCode;
 /// <summary>

@@ -1,0 +1,82 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Vuforia;
+using Xunit;
+
+public class CardTests
+{
+    [Fact]
+    public void FoundShowsTheModelAndLostFloatsItInFrontOfTheCamera()
+    {
+        var s = Scene.New();
+        var cat = (fourScript)s.Card("fourScript", "cat", "fourscript6");
+        var hat = (fourScript)s.Card("fourScript", "hat", "fourscript6");
+        cat.Obj1.transform.localEulerAngles = new Vector3(0, 90, 0);
+        s.Run("found hat");
+        s.Run("found cat");
+        Assert.True(cat.Obj1.activeSelf);
+        Assert.False(hat.Obj1.activeSelf);
+        Assert.True(Scene.Playing("cat/allobj1sound"));
+        Assert.False(Scene.Shown("Canvas/MSG"));
+        Assert.Equal(1, cat.Card_Cat_Count);
+
+        s.Run("lost cat");
+        Assert.False(Scene.Playing("cat/allobj1sound"));
+        Assert.Contains(GUI.Drawn, d => d.texture == "word1");
+        var front = Camera.main.ScreenToWorldPoint(new Vector3(500, 600 / 3.5f, Camera.main.nearClipPlane + 25));
+        Assert.Equal(front.x, cat.Obj1.transform.position.x, 3);
+        Assert.Equal(front.z, cat.Obj1.transform.position.z, 3);
+
+        s.Run("found cat");
+        Assert.Equal(new Vector3(0, 0, 0).ToString(), cat.Obj1.transform.localPosition.ToString());
+        Assert.Equal(90, cat.Obj1.transform.eulerAngles.y, 3);
+        Assert.Equal(2, cat.Card_Cat_Count);
+    }
+
+    [Theory]
+    [InlineData("fourScript", "cat")]
+    [InlineData("ThreeScript", "lad")]
+    [InlineData("FiveScript", "rag")]
+    [InlineData("SixScript", "bagflag")]
+    [InlineData("AllScript", "eall")]
+    [InlineData("AllScript1", "eall")]
+    [InlineData("TwoScript", "be")]
+    [InlineData("fnvscript", "Carrot")]
+    public void EachWordCardCountsItsSightingAndKeepsItsButtonsWhenLost(string script, string card)
+    {
+        var s = Scene.New();
+        var b = s.Card(script, card);
+        s.Run("found " + card);
+        Assert.False(Scene.Shown("Canvas/MSG"));
+        Assert.Contains(b.GetType().GetFields(), f => f.Name.StartsWith("Card_") && f.GetValue(b) is 1);
+        s.Run("lost " + card);
+        Assert.DoesNotContain(b.transform.GetComponentsInChildren<AudioSource>(true), a => a.isPlaying);
+    }
+
+    [Fact]
+    public void OnlyDetectedTrackedAndExtendedTrackedCountAsFound()
+    {
+        var s = Scene.New();
+        var cat = (fourScript)s.Card("fourScript", "cat");
+        s.Run("found cat");
+        var target = cat.GetComponent<TrackableBehaviour>();
+        foreach (var status in new[] { TrackableBehaviour.Status.DETECTED, TrackableBehaviour.Status.EXTENDED_TRACKED })
+        {
+            target.Report(TrackableBehaviour.Status.UNKNOWN);
+            Assert.False(cat.mGUIbutton1);
+            target.Report(status);
+            Assert.True(cat.mGUIbutton1);
+        }
+    }
+
+    [Fact]
+    public void AModelFloatsOnlyAfterAFirstSighting()
+    {
+        var s = Scene.New();
+        var cat = (fourScript)s.Card("fourScript", "cat");
+        s.Run("lost cat");
+        Assert.Empty(GUI.Drawn);
+        Assert.Equal(0, cat.Obj1.transform.position.z);
+    }
+}
