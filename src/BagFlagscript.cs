@@ -144,7 +144,7 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
             AllAudio.Stop();
 
 			GameObject myCanvas = GameObject.Find("Canvas");
-			myCanvas.transform.Find("MSG").gameObject.SetActive(false);
+			myCanvas.transform.Find("MSG").gameObject.SetActive(true);
         }
     }
 

@@ -277,7 +277,14 @@ public class Manscript : MonoBehaviour
         Fansound.Stop();
         Vansound.Stop();
         Tansound.Stop();
-        Undersound.Stop();
+        if (dropdownindex.value == 0)
+        {
+            UndersoundUS.Play();
+        }
+        else
+        {
+            Undersound.Play();
+        }
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);

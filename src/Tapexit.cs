@@ -26,6 +26,7 @@ public class Tapexit : MonoBehaviour {
 			GameObject Canvas = GameObject.Find ("Canvas");		
 			
 			Canvas.transform.Find("back").gameObject.SetActive(true);
+			Invoke("disableDoubleClick", 2f);
 		}
 		
 		// Quit on the second press.
@@ -38,7 +39,7 @@ public class Tapexit : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Resets the count and hides the notice when invoked.
+	/// Resets the count and hides the notice 2 s after a press.
 	/// </summary>
 	void disableDoubleClick()
 	{
