@@ -169,7 +169,14 @@ namespace Example
                     break;
                 case "wait":
                     Begin();
-                    Player.Run(Number(a[1]));
+                    // what changes is told frame by frame
+                    for (float t = 0; t < Number(a[1]) - Player.Step / 2; t += Player.Step)
+                    {
+                        Player.Frame();
+                        var now = new State(data);
+                        before.Report(now, output);
+                        before = now;
+                    }
                     break;
                 default: throw new ArgumentException("unknown command " + a[0]);
             }
@@ -221,7 +228,7 @@ namespace Example
             readonly HashSet<string> files = new HashSet<string>();
             readonly string buttons, camera;
             readonly int loads, urls, vibrations;
-            readonly bool quit;
+            readonly bool quit, webcam;
 
             public State(string data)
             {
@@ -237,6 +244,7 @@ namespace Example
                     files.UnionWith(Directory.GetFiles(dir));
                 buttons = string.Join(" ", GUI.Drawn.Select(d => d.texture));
                 var c = CameraDevice.Instance;
+                webcam = WebCamTexture.Current != null && WebCamTexture.Current.isPlaying;
                 camera = $"{c.GetCameraDirection()}{(c.Running ? "" : " stopped")} mirror {VuforiaRenderer.Instance.GetVideoBackgroundConfig().reflection} torch {(c.Torch ? "on" : "off")}";
                 loads = SceneManager.Loads;
                 urls = Application.OpenedUrls.Count;
@@ -268,6 +276,8 @@ namespace Example
                     w.WriteLine("vibrate");
                 if (now.camera != camera)
                     w.WriteLine("camera " + now.camera);
+                if (now.webcam != webcam)
+                    w.WriteLine("webcam " + (now.webcam ? "on" : "off"));
                 if (now.quit && !quit)
                     w.WriteLine("quit");
             }

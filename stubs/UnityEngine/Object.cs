@@ -160,6 +160,7 @@ namespace UnityEngine
     {
         readonly MonoBehaviour owner;
         readonly IEnumerator routine;
+        internal readonly int frame = Player.Frames;
         internal bool done;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)

@@ -21,6 +21,7 @@ namespace UnityEngine
         public const float Step = 0.02f;
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         public static bool Quit { get; internal set; }
+        internal static int Frames;
 
         // host side: an empty scene, a clock at zero and the data folder that persistentDataPath names
         public static void Reset(string dataPath)
@@ -42,6 +43,7 @@ namespace UnityEngine
         {
             if (Quit)
                 return;
+            Frames++;
             Time.deltaTime = Step;
             Time.clock += Step;
             Input.NextFrame();
@@ -60,7 +62,7 @@ namespace UnityEngine
                         b.SendMessage(due.method);
                 }
             }
-            foreach (var c in coroutines.ToArray())
+            foreach (var c in coroutines.Where(c => c.frame != Frames).ToArray())
                 c.Step();
             coroutines.RemoveAll(c => c.done);
             Each("OnGUI");

@@ -16,15 +16,19 @@ namespace UnityEngine
 
     public class WebCamTexture : Texture
     {
-        // host side: the picture the camera sees
+        // host side: the picture the camera sees, and the camera last made
         public static string Picture;
+        public static WebCamTexture Current { get; private set; }
 
         Color32[] frame;
+        int frameWidth = 16, frameHeight = 16;
         string loaded;
 
+        public WebCamTexture() => Current = this;
+
         public bool isPlaying { get; private set; }
-        public int width { get; private set; } = 16;
-        public int height { get; private set; } = 16;
+        public int width => Load() ? frameWidth : 16;
+        public int height => Load() ? frameHeight : 16;
         public int videoRotationAngle => 0;
         public bool videoVerticallyMirrored => false;
 
@@ -33,24 +37,30 @@ namespace UnityEngine
         public void Stop() => isPlaying = false;
 
         // rows run from the bottom up, as Unity gives them
-        public Color32[] GetPixels32(Color32[] colors)
+        bool Load()
         {
             if (!isPlaying || Picture == null)
+                return false;
+            if (loaded == Picture)
+                return true;
+            var img = StbImageSharp.ImageResult.FromMemory(File.ReadAllBytes(Picture), StbImageSharp.ColorComponents.RedGreenBlueAlpha);
+            frameWidth = img.Width;
+            frameHeight = img.Height;
+            frame = new Color32[frameWidth * frameHeight];
+            for (int y = 0; y < frameHeight; y++)
+                for (int x = 0; x < frameWidth; x++)
+                {
+                    int i = ((frameHeight - 1 - y) * frameWidth + x) * 4;
+                    frame[y * frameWidth + x] = new Color32(img.Data[i], img.Data[i + 1], img.Data[i + 2], img.Data[i + 3]);
+                }
+            loaded = Picture;
+            return true;
+        }
+
+        public Color32[] GetPixels32(Color32[] colors)
+        {
+            if (!Load())
                 return colors;
-            if (loaded != Picture)
-            {
-                var img = StbImageSharp.ImageResult.FromMemory(File.ReadAllBytes(Picture), StbImageSharp.ColorComponents.RedGreenBlueAlpha);
-                width = img.Width;
-                height = img.Height;
-                frame = new Color32[width * height];
-                for (int y = 0; y < height; y++)
-                    for (int x = 0; x < width; x++)
-                    {
-                        int i = ((height - 1 - y) * width + x) * 4;
-                        frame[y * width + x] = new Color32(img.Data[i], img.Data[i + 1], img.Data[i + 2], img.Data[i + 3]);
-                    }
-                loaded = Picture;
-            }
             if (colors == null || colors.Length != frame.Length)
                 colors = new Color32[frame.Length];
             frame.CopyTo(colors, 0);
