@@ -313,10 +313,10 @@ public class SaveData : MonoBehaviour
         BagFlagLocalLang_Count = otherScriptToAccessBagFlag.LocalLang_BagFlag_Count;
 
         APALLCardCount = otherScriptToAccessAPALL.Card_APAll_Count;
-        APALL_Word1_Count = otherScriptToAccessAPALL.Word1_AGAll_Count;
-        APALL_Word2_Count = otherScriptToAccessAPALL.Word2_AGAll_Count;
-        APALL_Word3_Count = otherScriptToAccessAPALL.Word3_AGAll_Count;
-        APALL_Word4_Count = otherScriptToAccessAPALL.Word4_AGAll_Count;
+        APALL_Word1_Count = otherScriptToAccessAPALL.Word1_APAll_Count;
+        APALL_Word2_Count = otherScriptToAccessAPALL.Word2_APAll_Count;
+        APALL_Word3_Count = otherScriptToAccessAPALL.Word3_APAll_Count;
+        APALL_Word4_Count = otherScriptToAccessAPALL.Word4_APAll_Count;
 
         NapCardCount = otherScriptToAccessNap.Card_Nap_Count;
         NapDefaultLang_Count = otherScriptToAccessNap.DefaultLang_Nap_Count;

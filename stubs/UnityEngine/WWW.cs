@@ -29,7 +29,7 @@ namespace UnityEngine
             {
                 var part = new ByteArrayContent(f.data);
                 part.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(f.type);
-                body.Add(part, f.field, Path.GetFileName(f.file));
+                body.Add(part, f.field, f.file);
             }
             return body;
         }
