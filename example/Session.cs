@@ -21,7 +21,6 @@ namespace Example
 
         readonly TextWriter output;
         readonly string data;
-        bool begun;
         public readonly GameObject Canvas;
         public readonly Dropdown Dropdown;
 
@@ -44,6 +43,8 @@ namespace Example
             new GameObject("camsound").AddComponent<AudioSource>();
             var camera = new GameObject("Main Camera") { tag = "MainCamera" };
             camera.AddComponent<UnityEngine.Camera>();
+            camera.transform.position = new Vector3(0, 5, -10);
+            camera.transform.LookAt(Vector3.zero, new Vector3(0, 1, 0));
         }
 
         // an image target of that name carrying the script
@@ -57,11 +58,13 @@ namespace Example
             return b;
         }
 
-        // a plain scene object carrying the script
+        // a plain scene object carrying the script: a model at the origin, with a renderer and a collider
         public MonoBehaviour Object(string script)
         {
             var o = new GameObject(script);
             o.SetActive(false);
+            o.AddComponent<MeshRenderer>();
+            o.AddComponent<Collider>();
             var b = Wire(o, script);
             o.SetActive(true);
             return b;
@@ -108,11 +111,11 @@ namespace Example
         public static GameObject Named(string name) =>
             GameObject.All.FirstOrDefault(o => o.name == name && o.transform.parent == null) ?? GameObject.All.FirstOrDefault(o => o.name == name);
 
+        // Start runs before the user's first input reaches a new object
         void Begin()
         {
-            if (!begun)
+            if (Player.Unstarted)
                 Player.Frame();
-            begun = true;
         }
 
         public void Run(string line)
@@ -168,19 +171,21 @@ namespace Example
                     Player.Frame();
                     break;
                 case "wait":
-                    Begin();
-                    // what changes is told frame by frame
+                    // what changes is told frame by frame, and how things moved at the end
+                    var start = before;
                     for (float t = 0; t < Number(a[1]) - Player.Step / 2; t += Player.Step)
                     {
                         Player.Frame();
                         var now = new State(data);
-                        before.Report(now, output);
+                        before.Report(now, output, false);
                         before = now;
                     }
-                    break;
+                    start.Moves(before, output);
+                    return;
                 default: throw new ArgumentException("unknown command " + a[0]);
             }
-            before.Report(new State(data), output);
+            var after = new State(data);
+            before.Report(after, output, true);
         }
 
         static float Number(string s) => float.Parse(s, CultureInfo.InvariantCulture);
@@ -225,6 +230,7 @@ namespace Example
             readonly Dictionary<GameObject, bool> shown = new Dictionary<GameObject, bool>();
             readonly Dictionary<AudioSource, bool> sounds = new Dictionary<AudioSource, bool>();
             readonly Dictionary<Text, string> texts = new Dictionary<Text, string>();
+            readonly Dictionary<GameObject, string> poses = new Dictionary<GameObject, string>();
             readonly HashSet<string> files = new HashSet<string>();
             readonly string buttons, camera;
             readonly int loads, urls, vibrations;
@@ -235,6 +241,8 @@ namespace Example
                 foreach (var o in GameObject.All)
                 {
                     shown[o] = o.activeSelf;
+                    var pose = o.transform;
+                    poses[o] = $"position {pose.position} rotation {pose.localEulerAngles} scale {pose.localScale}" + (o.GetComponent<MeshRenderer>() is MeshRenderer r ? " order " + r.sortingOrder : "");
                     foreach (var s in o.GetComponents<AudioSource>())
                         sounds[s] = s.isPlaying;
                     foreach (var t in o.GetComponents<Text>())
@@ -254,8 +262,16 @@ namespace Example
 
             static string Path(GameObject o) => o.transform.parent == null ? o.name : Path(o.transform.parent.gameObject) + "/" + o.name;
 
-            public void Report(State now, TextWriter w)
+            public void Moves(State now, TextWriter w)
             {
+                foreach (var kv in now.poses.Where(kv => poses.TryGetValue(kv.Key, out var p) && p != kv.Value))
+                    w.WriteLine("moved  " + Path(kv.Key) + " " + kv.Value);
+            }
+
+            public void Report(State now, TextWriter w, bool moves)
+            {
+                if (moves)
+                    Moves(now, w);
                 foreach (var kv in now.sounds.Where(kv => !sounds.TryGetValue(kv.Key, out var p) ? kv.Value : p != kv.Value))
                     w.WriteLine("sound  " + Path(kv.Key.gameObject) + (kv.Value ? " plays" : " stops"));
                 foreach (var kv in now.shown.Where(kv => shown.TryGetValue(kv.Key, out var p) && p != kv.Value))

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -19,5 +20,18 @@ public class MenuTests
         s.Run("object startScriptt");
         s.Run("click startScriptt.ExitApp");
         Assert.True(Player.Quit);
+    }
+
+    [Fact]
+    public void EachMenuWordPlaysAndStopsTheOtherSeven()
+    {
+        var s = Scene.New();
+        s.Object("startScript");
+        var words = new[] { "this", "is", "a", "man", "fan", "van", "tan", "color" };
+        foreach (var word in words)
+        {
+            s.Run("click startScript." + word + "audio");
+            Assert.Equal(new[] { word + "sound" }, words.Select(w => w + "sound").Where(w => Scene.Playing("startScript/" + w)));
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Test helpers: a fresh scene in its own data folder, built by the example, and short reads of
 // what the user sees and hears.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -9,11 +10,8 @@ using Xunit;
 
 static class Scene
 {
-    public static Example.Session New(int width = 1000, int height = 600)
-    {
-        var dir = Path.Combine(Path.GetTempPath(), "phonics-tests", Guid.NewGuid().ToString("N"));
-        return new Example.Session(dir, width, height);
-    }
+    public static Example.Session New(string dir = null) =>
+        new Example.Session(dir ?? Path.Combine(Path.GetTempPath(), "phonics-tests", Guid.NewGuid().ToString("N")));
 
     public static GameObject Find(string path)
     {
@@ -28,4 +26,21 @@ static class Scene
 
     public static bool Shown(string path) => Find(path).activeSelf;
 
+    // the children of the object in the order they are shown, frame by frame
+    public static List<string> Revealed(string path, float seconds)
+    {
+        var shown = new List<string>();
+        for (float t = 0; t < seconds; t += Player.Step)
+        {
+            var before = new HashSet<Transform>();
+            foreach (Transform c in Find(path).transform)
+                if (c.gameObject.activeSelf)
+                    before.Add(c);
+            Player.Frame();
+            foreach (Transform c in Find(path).transform)
+                if (c.gameObject.activeSelf && !before.Contains(c))
+                    shown.Add(c.gameObject.name);
+        }
+        return shown;
+    }
 }

@@ -1,7 +1,48 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
 using Xunit;
 
 public class SentenceCardTests
 {
+    [Theory]
+    [InlineData("buttonScript")] [InlineData("buttonScriptap")] [InlineData("JagWagscript")] [InlineData("Mapscript")]
+    [InlineData("Ragscript")] [InlineData("Tapscript")] [InlineData("Tapmapscript")] [InlineData("Sapscript")]
+    [InlineData("Manscriptt")] [InlineData("Matscriptt")] [InlineData("Tanscriptt")] [InlineData("Vanscriptt")]
+    [InlineData("SamCapscript")] [InlineData("SamMapscript")] [InlineData("Sapnapscript")] [InlineData("Samclapscript")]
+    [InlineData("Jagscript")] [InlineData("Satscriptt")] [InlineData("Bagscript")] [InlineData("BagFlagscript")]
+    [InlineData("Capscript")] [InlineData("Catscriptt")] [InlineData("Fanscriptt")] [InlineData("Hatscriptt")]
+    [InlineData("Fatcatscriptt")] [InlineData("JagRagscript")] [InlineData("DadLadscript")] [InlineData("Dadgiftscript")]
+    [InlineData("Flagscript")] [InlineData("Capmapscript")] [InlineData("DadMadscript")] [InlineData("Dadgladscript")]
+    [InlineData("manunderscript")]
+    public void FoundShowsTheWordButtonsAndEachWordPlays(string script)
+    {
+        var s = Scene.New();
+        var card = s.Card(script, "card");
+        var buttons = card.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject) && f.Name.Contains("Button")).Select(f => (GameObject)f.GetValue(card)).ToArray();
+        var sounds = card.transform.GetComponentsInChildren<AudioSource>(true);
+        s.Run("select 1");
+        s.Run("lost card");
+        s.Run("found card");
+        Assert.All(buttons, b => Assert.True(b.activeSelf));
+        Assert.True(Scene.Playing("card/AllAudio"));
+
+        // a card without an "a" in its sentence has no AButton for aButton
+        foreach (var word in card.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(m => m.GetParameters().Length == 0))
+        {
+            if (word.Name == "aButton" && card.GetType().GetField("AButton") == null)
+                continue;
+            var before = sounds.Where(a => a.isPlaying).ToArray();
+            s.Run($"click {script}.{word.Name}");
+            Assert.Contains(sounds, a => a.isPlaying && !before.Contains(a));
+        }
+
+        s.Run("lost card");
+        Assert.All(buttons, b => Assert.False(b.activeSelf));
+        Assert.False(Scene.Playing("card/AllAudio"));
+        Assert.True(Scene.Shown("Canvas/MSG"));
+    }
+
     [Fact]
     public void BagFlagShowsTheHintAgainWhenLost()
     {

@@ -32,7 +32,7 @@ namespace UnityEngine
         internal V V => new V(x, y, z);
         internal static Vector3 From(V v) => new Vector3(v.X, v.Y, v.Z);
 
-        public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
+        public override string ToString() => $"({x + 0f:0.##}, {y + 0f:0.##}, {z + 0f:0.##})";
     }
 
     public struct Rect

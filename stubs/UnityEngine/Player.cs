@@ -39,6 +39,9 @@ namespace UnityEngine
         static IEnumerable<MonoBehaviour> Live() =>
             GameObject.All.ToArray().Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>().ToArray());
 
+        // host side: a behaviour has not had its Start yet
+        public static bool Unstarted => Live().Any(b => !b.started && b.enabled);
+
         public static void Frame()
         {
             if (Quit)
