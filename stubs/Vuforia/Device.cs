@@ -16,35 +16,36 @@ namespace Vuforia
 
         public static CameraDevice Instance { get; private set; } = new CameraDevice();
 
-        // host side: the AR camera as the scene starts it
-        public CameraDirection Direction { get; private set; }
-        public bool Initialized { get; private set; } = true;
+        // the AR camera as the scene starts it: initialized and running; the host reads Running and Torch
+        CameraDirection direction;
+        bool initialized = true;
         public bool Running { get; private set; } = true;
         public bool Torch { get; private set; }
 
+        // host side
         public static void Reset() => Instance = new CameraDevice();
 
-        public CameraDirection GetCameraDirection() => Direction;
+        public CameraDirection GetCameraDirection() => direction;
 
         public bool Init(CameraDirection cameraDirection)
         {
-            if (Initialized)
+            if (initialized)
                 return false;
-            Direction = cameraDirection;
-            return Initialized = true;
+            direction = cameraDirection;
+            return initialized = true;
         }
 
         public bool Deinit()
         {
-            if (!Initialized || Running)
+            if (!initialized || Running)
                 return false;
-            Initialized = false;
+            initialized = false;
             return true;
         }
 
         public bool Start()
         {
-            if (!Initialized || Running)
+            if (!initialized || Running)
                 return false;
             return Running = true;
         }
