@@ -144,7 +144,8 @@ namespace Example
                 case "click":
                     Begin();
                     var sm = a[1].Split('.');
-                    Script(sm[0]).GetType().GetMethod(sm[1], Type.EmptyTypes).Invoke(Script(sm[0]), null);
+                    var script = Script(sm[0]);
+                    script.GetType().GetMethod(sm[1], Type.EmptyTypes).Invoke(script, null);
                     Player.Frame();
                     break;
                 case "key":
