@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -75,11 +76,13 @@ namespace Example
             var type = Scripts.GetTypes().FirstOrDefault(t => t.Name == script && typeof(MonoBehaviour).IsAssignableFrom(t))
                 ?? throw new ArgumentException("no script " + script);
             var b = (MonoBehaviour)o.AddComponent(type);
-            foreach (var f in type.GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(b) == null))
+            // a group card's pictures obj1..objN sit inside its GroupObj
+            foreach (var f in type.GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(b) == null).OrderBy(f => f.Name != "GroupObj"))
             {
                 if (f.FieldType == typeof(GameObject))
                 {
-                    var g = new GameObject(f.Name, o.transform);
+                    var group = Regex.IsMatch(f.Name, @"^obj\d+$") ? type.GetField("GroupObj")?.GetValue(b) as GameObject : null;
+                    var g = new GameObject(f.Name, (group ?? o).transform);
                     g.AddComponent<MeshRenderer>();
                     g.AddComponent<Collider>();
                     g.AddComponent<Text>();

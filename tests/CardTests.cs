@@ -55,6 +55,22 @@ public class CardTests
     }
 
     [Fact]
+    public void AGroupCardsPictureFloatsWithItsGroupAndAnotherTaggedCardHidesTheGroup()
+    {
+        var s = Scene.New();
+        var all = (AllScript)s.Card("AllScript", "enall", "allscript");
+        s.Card("AllScript1", "enall1", "allscript1");
+        s.Run("found enall");
+        s.Run("lost enall");
+        Assert.NotEqual(0, all.obj1.transform.position.z);
+        Assert.Equal(all.GroupObj.transform.position.ToString(), all.obj1.transform.position.ToString());
+        s.Run("found enall");
+        Assert.Equal(new Vector3(0, 0, 0).ToString(), all.obj1.transform.position.ToString());
+        s.Run("found enall1");
+        Assert.False(all.GroupObj.activeSelf);
+    }
+
+    [Fact]
     public void OnlyDetectedTrackedAndExtendedTrackedCountAsFound()
     {
         var s = Scene.New();

@@ -22,7 +22,7 @@ public class SentenceCardTests
         var buttons = card.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject) && f.Name.Contains("Button")).Select(f => (GameObject)f.GetValue(card)).ToArray();
         var sounds = card.transform.GetComponentsInChildren<AudioSource>(true);
         s.Run("select 1");
-        s.Run("lost card");
+        Assert.All(buttons, b => Assert.False(b.activeSelf));
         s.Run("found card");
         Assert.All(buttons, b => Assert.True(b.activeSelf));
         Assert.True(Scene.Playing("card/AllAudio"));

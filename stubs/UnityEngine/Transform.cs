@@ -97,7 +97,9 @@ namespace UnityEngine
         static float Wrap(float a)
         {
             a %= 360f;
-            return a < 0 ? a + 360f : a;
+            if (a < 0)
+                a += 360f;
+            return a >= 360f ? 0 : a;
         }
 
         static Vector3 Normalized(Vector3 e) => new Vector3(Wrap(e.x), Wrap(e.y), Wrap(e.z));

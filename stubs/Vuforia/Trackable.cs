@@ -1,6 +1,7 @@
 // Stand-in for the Vuforia AR SDK: trackables and their event handlers. The host reports a
-// target's tracking status the way the AR camera would, and each registered handler hears the
-// previous and the new status. The abstract behaviours add nothing here.
+// target's tracking status the way the AR camera would: a handler hears the current status when it
+// registers, then each change with the previous and the new status. The abstract behaviours add
+// nothing here.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -35,12 +36,19 @@ namespace Vuforia
         // host side
         public Status CurrentStatus { get; private set; } = Status.NOT_FOUND;
 
-        public void RegisterTrackableEventHandler(ITrackableEventHandler trackableEventHandler) => handlers.Add(trackableEventHandler);
+        // a new handler hears the target's current status at once
+        public void RegisterTrackableEventHandler(ITrackableEventHandler trackableEventHandler)
+        {
+            handlers.Add(trackableEventHandler);
+            trackableEventHandler.OnTrackableStateChanged(Status.UNKNOWN, CurrentStatus);
+        }
 
-        // host side: what the AR camera does when it sees the target change
+        // host side: what the AR camera does when it sees the target change; no change calls nobody
         public void Report(Status newStatus)
         {
             var previous = CurrentStatus;
+            if (newStatus == previous)
+                return;
             CurrentStatus = newStatus;
             foreach (var h in handlers.ToArray())
                 h.OnTrackableStateChanged(previous, newStatus);
