@@ -177,13 +177,12 @@ namespace Example
                 case "wait":
                     // what changes is told frame by frame, and how things moved at the end
                     var start = before;
-                    for (float t = 0; t < Number(a[1]) - Player.Step / 2; t += Player.Step)
+                    Player.Run(Number(a[1]), () =>
                     {
-                        Player.Frame();
                         var now = new State(data);
                         before.Report(now, output, false);
                         before = now;
-                    }
+                    });
                     start.Moves(before, output);
                     return;
                 default: throw new ArgumentException("unknown command " + a[0]);

@@ -26,10 +26,7 @@ namespace UnityEngine
         // host side: an empty scene, a clock at zero and the data folder that persistentDataPath names
         public static void Reset(string dataPath)
         {
-            foreach (var o in GameObject.All)
-                o.destroyed = true;
-            GameObject.All.Clear();
-            coroutines.Clear();
+            Clear();
             Time.clock = 0;
             Quit = false;
             Application.Reset(dataPath);
@@ -39,8 +36,10 @@ namespace UnityEngine
         static IEnumerable<MonoBehaviour> Live() =>
             GameObject.All.ToArray().Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>().ToArray());
 
+        static IEnumerable<MonoBehaviour> Starting() => Live().Where(b => !b.started && b.enabled);
+
         // host side: a behaviour has not had its Start yet
-        public static bool Unstarted => Live().Any(b => !b.started && b.enabled);
+        public static bool Unstarted => Starting().Any();
 
         public static void Frame()
         {
@@ -50,7 +49,7 @@ namespace UnityEngine
             Time.deltaTime = Step;
             Time.clock += Step;
             Input.NextFrame();
-            foreach (var b in Live().Where(b => !b.started && b.enabled).ToArray())
+            foreach (var b in Starting().ToArray())
             {
                 b.started = true;
                 b.SendMessage("Start");
@@ -73,10 +72,14 @@ namespace UnityEngine
             SceneManagement.SceneManager.Finish();
         }
 
-        public static void Run(float seconds)
+        // host side: the frames of that many seconds, with what the host does after each
+        public static void Run(float seconds, System.Action eachFrame = null)
         {
             for (float t = 0; t < seconds - Step / 2; t += Step)
+            {
                 Frame();
+                eachFrame?.Invoke();
+            }
         }
 
         static void Each(string message)
@@ -121,6 +124,12 @@ namespace UnityEngine
             foreach (var o in GameObject.All.ToArray())
                 if (o.activeInHierarchy && o.transform.parent == null)
                     Disable(o);
+            Clear();
+        }
+
+        // the objects are gone, with their coroutines
+        static void Clear()
+        {
             foreach (var o in GameObject.All)
                 o.destroyed = true;
             GameObject.All.Clear();
