@@ -13,8 +13,8 @@ public class PuzzleHorse : MonoBehaviour {
 	public GameObject Horse1;
 	public GameObject Horse2;
 	/// <summary>
-	/// One flag per word button; nothing clears them after a correct sentence, so they stay set
-	/// until a word of the other group is pressed.
+	/// One flag per word button; they stay set until a word of the other group is pressed, or a
+	/// sentence completed by ThisButton scores.
 	/// </summary>
 	bool thisbool,isbool,horsebool,thesebool,horsesbool,arebool;
 	public GameObject thistext;
@@ -91,8 +91,7 @@ public class PuzzleHorse : MonoBehaviour {
 		thesesound.Stop ();
 		aresound.Stop ();
 		horsessound.Stop ();
-		// Order does not matter: horse, is, then this completes here. Because the flags persist,
-		// pressing this again repeats the correct result and adds another 10.
+		// Order does not matter: horse, is, then this completes here.
 		if (thisbool==true && isbool==true && horsebool == true) {
 			Horse.SetActive (true);
 			Repanel.SetActive (true);
@@ -109,6 +108,10 @@ public class PuzzleHorse : MonoBehaviour {
 			// Score:30.
 			int a = score += 10;
 			ScoreUpdate (a);
+			// A scored sentence must be built again before it scores again.
+			thisbool = false;
+			isbool = false;
+			horsebool = false;
 			}
 		else {
 			// The panel is shown in both branches, so after any press it is visible with one of

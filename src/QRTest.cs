@@ -26,7 +26,7 @@ public class QRTest : MonoBehaviour
     public GameObject nextstep;
     /// <summary>
     /// Zero means no scan is pending; any other value is the realtimeSinceStartup time after which
-    /// Update starts the scanner.
+    /// Update starts the scanner. StopCamera clears it with the scanner.
     /// </summary>
     private float RestartTime;
   
@@ -203,6 +203,7 @@ public class QRTest : MonoBehaviour
         // Stop Scanning
         BarcodeScanner.Destroy();
         BarcodeScanner = null;
+        RestartTime = 0;
      
         // Wait a bit
         yield return new WaitForSeconds(2f);

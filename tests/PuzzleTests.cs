@@ -20,12 +20,14 @@ public class PuzzleTests
         Assert.False(puzzle.Horse1.activeSelf);
         Assert.Equal(10, puzzle.score);
         s.Run("click PuzzleHorse.ThisButton");
+        Assert.Equal("Make Sentence", Remark());
+        Assert.Equal(10, puzzle.score);
         Application.Quit();
 
         s = Scene.New(Application.persistentDataPath);
         s.Object("PuzzleHorse");
         s.Run("wait 0.1");
-        Assert.Equal("HighScore: 20", Scene.Find("PuzzleHorse/HighScore").GetComponent<Text>().text);
+        Assert.Equal("HighScore: 10", Scene.Find("PuzzleHorse/HighScore").GetComponent<Text>().text);
     }
 
     [Fact]

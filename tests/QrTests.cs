@@ -36,10 +36,12 @@ public class QrTests
         Assert.Equal("BarCode already scanned!", qr.Msg.text);
 
         s.Run("camera " + Qr("BOOK-7"));
-        s.Run("wait 1.5");
+        s.Run("wait 0.5");
         Assert.Equal("Scan Box Id Only", qr.Msg.text);
 
+        // back while the next scan is still scheduled
         s.Run("click QRTest.ClickBack");
+        s.Run("wait 1.5");
         Assert.False(WebCamTexture.Current.isPlaying);
         await server.StopAsync();
 
