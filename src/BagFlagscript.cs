@@ -56,7 +56,7 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
 	private void OnGUI() {
 		if (mButton) {
 			GUI.backgroundColor = Color.clear;
-				if (Input.GetKeyDown (KeyCode.Return) || GUI.Button(new Rect(Screen.width-spellphowidth, Screen.height - spellphoheight*1.9f,spellphowidth, spellphoheight),secondlang)) {
+				if ((Input.GetKeyDown (KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width-spellphowidth, Screen.height - spellphoheight*1.9f,spellphowidth, spellphoheight),secondlang)) {
 					if (dropdownvalue == 0)
 					{
 						AllAudioUS.Play();
@@ -70,7 +70,7 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
 		if (mButton) {
 
 			GUI.backgroundColor = Color.clear;
-				if (Input.GetKeyDown (KeyCode.Return) || GUI.Button(new Rect(Screen.width-spellphowidth, Screen.height - spellphoheight*3f,spellphowidth, spellphoheight),locallang)) {
+				if ((Input.GetKeyDown (KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width-spellphowidth, Screen.height - spellphoheight*3f,spellphowidth, spellphoheight),locallang)) {
 					AllAudio.Play();
 				}
 		}
@@ -106,6 +106,9 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
         if (newStatus == TrackableBehaviour.Status.DETECTED ||
         newStatus == TrackableBehaviour.Status.TRACKED || 
         newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED) {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             TheButton1.SetActive(true);
             TheButton2.SetActive(true);
@@ -142,6 +145,13 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            theAudio1US.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
 			GameObject myCanvas = GameObject.Find("Canvas");
 			myCanvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -206,14 +216,21 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
  			theAudio1.Play();
 		
 		thisAudio.Stop();
+		thisAudioUS.Stop();
 		isAudio.Stop();
+		isAudioUS.Stop();
 		aAudio.Stop();
+		aAudioUS.Stop();
 		Obj4Audio.Stop();
+		Obj4AudioUS.Stop();
 		AllAudio.Stop();
+		AllAudioUS.Stop();
+		AllAudioTel.Stop();
     }
     
     public void thisButton() {
 		theAudio1.Stop();
+		theAudio1US.Stop();
 		
 			if (dropdownindex.value == 0)
  			thisAudioUS.Play();
@@ -221,42 +238,63 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
  			thisAudio.Play();
 		
 		isAudio.Stop();
+		isAudioUS.Stop();
 		aAudio.Stop();
+		aAudioUS.Stop();
 		Obj4Audio.Stop();
+		Obj4AudioUS.Stop();
 		AllAudio.Stop();
+		AllAudioUS.Stop();
+		AllAudioTel.Stop();
     }
     
     public void isButton() {
 		theAudio1.Stop();
+		theAudio1US.Stop();
 		thisAudio.Stop();
+		thisAudioUS.Stop();
 		
 			if (dropdownindex.value == 0)
  			isAudioUS.Play();
 			else
  			isAudio.Play();
 		aAudio.Stop();
+		aAudioUS.Stop();
 		Obj4Audio.Stop();
+		Obj4AudioUS.Stop();
 		AllAudio.Stop();
+		AllAudioUS.Stop();
+		AllAudioTel.Stop();
     }
     
     public void aButton() {
 		theAudio1.Stop();
+		theAudio1US.Stop();
 		thisAudio.Stop();
+		thisAudioUS.Stop();
 		isAudio.Stop();
+		isAudioUS.Stop();
 		
 			if (dropdownindex.value == 0)
  			aAudioUS.Play();
 			else
  			aAudio.Play();
 		Obj4Audio.Stop();
+		Obj4AudioUS.Stop();
 		AllAudio.Stop();
+		AllAudioUS.Stop();
+		AllAudioTel.Stop();
     }
     
     public void objectButton() {
 		theAudio1.Stop();
+		theAudio1US.Stop();
 		thisAudio.Stop();
+		thisAudioUS.Stop();
 		isAudio.Stop();
+		isAudioUS.Stop();
 		aAudio.Stop();
+		aAudioUS.Stop();
 		
 		if (dropdownindex.value == 0)
  		Obj4AudioUS.Play();
@@ -264,6 +302,8 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
  		Obj4Audio.Play();
 
  		AllAudio.Stop();
+ 		AllAudioUS.Stop();
+ 		AllAudioTel.Stop();
 				
     }
     
@@ -280,5 +320,7 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
 	private void EnableGUI() {
 		mShowGUIButton = true;
 	    Swap.gameObject.SetActive(true);
+	    // the picture moves from the app's folder into the picture folder made in Start
+	    System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
 	}
 }

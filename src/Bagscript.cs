@@ -52,7 +52,7 @@ public class Bagscript : MonoBehaviour, ITrackableEventHandler {
 	private void OnGUI() {
 		if (mButton) {
 			GUI.backgroundColor = Color.clear;
-				if (Input.GetKeyDown (KeyCode.Return) || GUI.Button(new Rect(Screen.width-spellphowidth, Screen.height - spellphoheight*1.9f,spellphowidth, spellphoheight),secondlang)) {
+				if ((Input.GetKeyDown (KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width-spellphowidth, Screen.height - spellphoheight*1.9f,spellphowidth, spellphoheight),secondlang)) {
 					if (dropdownvalue == 0)
  					{
 						AllAudioUS.Play();
@@ -66,7 +66,7 @@ public class Bagscript : MonoBehaviour, ITrackableEventHandler {
 		if (mButton) {
 
 			GUI.backgroundColor = Color.clear;
-				if (Input.GetKeyDown (KeyCode.Return) || GUI.Button(new Rect(Screen.width-spellphowidth, Screen.height - spellphoheight*3f,spellphowidth, spellphoheight),locallang)) {
+				if ((Input.GetKeyDown (KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width-spellphowidth, Screen.height - spellphoheight*3f,spellphowidth, spellphoheight),locallang)) {
 					AllAudio.Play();
 				}
 		}
@@ -101,6 +101,9 @@ public class Bagscript : MonoBehaviour, ITrackableEventHandler {
 
     public void OnTrackableStateChanged(TrackableBehaviour.Status previousStatus, TrackableBehaviour.Status newStatus) {
         if (newStatus == TrackableBehaviour.Status.DETECTED || newStatus == TrackableBehaviour.Status.TRACKED || newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED) {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);
@@ -132,6 +135,12 @@ public class Bagscript : MonoBehaviour, ITrackableEventHandler {
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
 			GameObject myCanvas = GameObject.Find("Canvas");
 			myCanvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -195,13 +204,19 @@ public class Bagscript : MonoBehaviour, ITrackableEventHandler {
  			thisAudio.Play();
 		
 		isAudio.Stop();
+		isAudioUS.Stop();
 		aAudio.Stop();
+		aAudioUS.Stop();
 		Obj4Audio.Stop();
+		Obj4AudioUS.Stop();
 		AllAudio.Stop();
+		AllAudioUS.Stop();
+		AllAudioTel.Stop();
     }
     
     public void isButton() {
 		thisAudio.Stop();
+		thisAudioUS.Stop();
 		
 		
 			if (dropdownindex.value == 0)
@@ -209,32 +224,46 @@ public class Bagscript : MonoBehaviour, ITrackableEventHandler {
 			else
  			isAudio.Play();
 		aAudio.Stop();
+		aAudioUS.Stop();
 		Obj4Audio.Stop();
+		Obj4AudioUS.Stop();
 		AllAudio.Stop();
+		AllAudioUS.Stop();
+		AllAudioTel.Stop();
     }
     
     public void aButton() {
 		thisAudio.Stop();
+		thisAudioUS.Stop();
 		isAudio.Stop();
+		isAudioUS.Stop();
 		
 			if (dropdownindex.value == 0)
  			aAudioUS.Play();
 			else
  			aAudio.Play();
 		Obj4Audio.Stop();
+		Obj4AudioUS.Stop();
 		AllAudio.Stop();
+		AllAudioUS.Stop();
+		AllAudioTel.Stop();
     }
     
     public void objectButton() {
 		thisAudio.Stop();
+		thisAudioUS.Stop();
 		isAudio.Stop();
+		isAudioUS.Stop();
 		aAudio.Stop();
+		aAudioUS.Stop();
 		if (dropdownindex.value == 0)
  		Obj4AudioUS.Play();
  			else
  		Obj4Audio.Play();
 
  		AllAudio.Stop();
+ 		AllAudioUS.Stop();
+ 		AllAudioTel.Stop();
     }
     
 	private void Screenshot() {
@@ -250,5 +279,7 @@ public class Bagscript : MonoBehaviour, ITrackableEventHandler {
 	private void EnableGUI() {
 		mShowGUIButton = true;
 	    Swap.gameObject.SetActive(true);
+	    // the picture moves from the app's folder into the picture folder made in Start
+	    System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
 	}
 }

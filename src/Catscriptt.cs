@@ -42,7 +42,7 @@ public class Catscriptt : MonoBehaviour, ITrackableEventHandler
             Color temp = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
-            if ((Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect((Screen.width - spellphowidth), (Screen.height - spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
+            if (((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect((Screen.width - spellphowidth), (Screen.height - spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
             {
                 if (dropdownvalue == 0)
                 {
@@ -60,7 +60,7 @@ public class Catscriptt : MonoBehaviour, ITrackableEventHandler
             Color temp = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
-            if ((Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect((Screen.width - spellphowidth), (Screen.height - spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
+            if (((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect((Screen.width - spellphowidth), (Screen.height - spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
             {
                 AllAudio.Play();
             }
@@ -95,6 +95,9 @@ public class Catscriptt : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
 
             ThisButton.SetActive(true);
@@ -131,6 +134,12 @@ public class Catscriptt : MonoBehaviour, ITrackableEventHandler
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject canvas = GameObject.Find("Canvas");
             canvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -220,13 +229,17 @@ public class Catscriptt : MonoBehaviour, ITrackableEventHandler
             thisAudio.Play();
         }
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
     }
 
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -236,12 +249,16 @@ public class Catscriptt : MonoBehaviour, ITrackableEventHandler
             isAudio.Play();
         }
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
     }
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -251,12 +268,16 @@ public class Catscriptt : MonoBehaviour, ITrackableEventHandler
             aAudio.Play();
         }
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
     }
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();

@@ -45,7 +45,7 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
         {
             Color tmpColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 1.9f)), (spellphowidth), (spellphoheight)), secondlang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 1.9f)), (spellphowidth), (spellphoheight)), secondlang))
             {
                 if (dropdownvalue == 0)
                 {
@@ -65,7 +65,7 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
         {
             Color tmpColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 3)), (spellphowidth), (spellphoheight)), locallang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 3)), (spellphowidth), (spellphoheight)), locallang))
             {
                 AllAudio.Play();
 
@@ -105,6 +105,9 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);
@@ -141,6 +144,13 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
             Obj4Audio.Stop();
             Obj41Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            Obj41AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject m_Canvas = GameObject.Find("Canvas");
             m_Canvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -227,15 +237,22 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
             thisAudio.Play();
         }
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -246,15 +263,22 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
             isAudio.Play();
         }
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -265,15 +289,22 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
             aAudio.Play();
         }
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();
@@ -283,14 +314,20 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
             Obj4Audio.Play();
         }
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void object1Button()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj41AudioUS.Play();
@@ -300,7 +337,10 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
             Obj41Audio.Play();
         }
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
 

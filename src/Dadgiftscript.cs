@@ -44,7 +44,7 @@ public class Dadgiftscript : MonoBehaviour,
         {
             Color tmpColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 1.9f)), (spellphowidth), (spellphoheight)), secondlang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 1.9f)), (spellphowidth), (spellphoheight)), secondlang))
             {
                 if (dropdownvalue == 0)
                 {
@@ -64,7 +64,7 @@ public class Dadgiftscript : MonoBehaviour,
         {
             Color tmpColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 3)), (spellphowidth), (spellphoheight)), locallang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 3)), (spellphowidth), (spellphoheight)), locallang))
             {
                 AllAudio.Play();
 
@@ -104,6 +104,9 @@ public class Dadgiftscript : MonoBehaviour,
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);
@@ -143,6 +146,14 @@ public class Dadgiftscript : MonoBehaviour,
             Obj41Audio.Stop();
             Obj42Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            Obj41AudioUS.Stop();
+            Obj42AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject m_Canvas = GameObject.Find("Canvas");
             m_Canvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -229,16 +240,24 @@ public class Dadgiftscript : MonoBehaviour,
             thisAudio.Play();
         }
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         Obj42Audio.Stop();
+        Obj42AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -249,16 +268,24 @@ public class Dadgiftscript : MonoBehaviour,
             isAudio.Play();
         }
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         Obj42Audio.Stop();
+        Obj42AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -269,16 +296,24 @@ public class Dadgiftscript : MonoBehaviour,
             aAudio.Play();
         }
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         Obj42Audio.Stop();
+        Obj42AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();
@@ -288,15 +323,22 @@ public class Dadgiftscript : MonoBehaviour,
             Obj4Audio.Play();
         }
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         Obj42Audio.Stop();
+        Obj42AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void object1Button()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj41AudioUS.Play();
@@ -306,16 +348,23 @@ public class Dadgiftscript : MonoBehaviour,
             Obj41Audio.Play();
         }
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj42Audio.Stop();
+        Obj42AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
 
     }
 
     public void object2Button()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj42AudioUS.Play();
@@ -325,8 +374,12 @@ public class Dadgiftscript : MonoBehaviour,
             Obj42Audio.Play();
         }
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
 }

@@ -47,7 +47,7 @@ if (mButton)
         {
 
 GUI.backgroundColor = Color.clear;
-if((Input.GetKeyDown(KeyCode.Return))||GUI.Button(new Rect(Screen.width-spellphowidth,Screen.height-spellphoheight*1.9f,spellphowidth,spellphoheight),secondlang))
+if(((Input.GetKeyDown(KeyCode.Return)) && dropdownvalue == 0)||GUI.Button(new Rect(Screen.width-spellphowidth,Screen.height-spellphoheight*1.9f,spellphowidth,spellphoheight),secondlang))
 
      {   
          
@@ -65,7 +65,7 @@ if((Input.GetKeyDown(KeyCode.Return))||GUI.Button(new Rect(Screen.width-spellpho
         {
 
 GUI.backgroundColor = Color.clear;
-if((Input.GetKeyDown(KeyCode.Return))||GUI.Button(new Rect(Screen.width-spellphowidth,Screen.height-spellphoheight*3,spellphowidth,spellphoheight),locallang))
+if(((Input.GetKeyDown(KeyCode.Return)) && dropdownvalue != 0)||GUI.Button(new Rect(Screen.width-spellphowidth,Screen.height-spellphoheight*3,spellphowidth,spellphoheight),locallang))
 
      {   
             AllAudio.Play();
@@ -113,6 +113,9 @@ spellphoheight = Screen.height * 0.16f;
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);
@@ -148,6 +151,12 @@ spellphoheight = Screen.height * 0.16f;
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject canvas;
             canvas = GameObject.Find("Canvas");
@@ -226,14 +235,18 @@ spellphoheight = Screen.height * 0.16f;
         }
       
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
 
     }
 
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -244,14 +257,18 @@ spellphoheight = Screen.height * 0.16f;
         }
        
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
 
     }
 
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -261,13 +278,17 @@ spellphoheight = Screen.height * 0.16f;
             aAudio.Play();
         }
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
     }
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();

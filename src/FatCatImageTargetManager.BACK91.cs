@@ -63,7 +63,7 @@ if (mButton)
         {
 
 GUI.backgroundColor = Color.clear;
-if((Input.GetKeyDown(KeyCode.Return))||GUI.Button(new Rect(Screen.width-spellphowidth,Screen.height-spellphoheight*1.9f,spellphowidth,spellphoheight),secondlang))
+if(((Input.GetKeyDown(KeyCode.Return)) && dropdownvalue == 0)||GUI.Button(new Rect(Screen.width-spellphowidth,Screen.height-spellphoheight*1.9f,spellphowidth,spellphoheight),secondlang))
 
      {   
          
@@ -81,7 +81,7 @@ if((Input.GetKeyDown(KeyCode.Return))||GUI.Button(new Rect(Screen.width-spellpho
         {
 
 GUI.backgroundColor = Color.clear;
-if((Input.GetKeyDown(KeyCode.Return))||GUI.Button(new Rect(Screen.width-spellphowidth,Screen.height-spellphoheight*3,spellphowidth,spellphoheight),locallang))
+if(((Input.GetKeyDown(KeyCode.Return)) && dropdownvalue != 0)||GUI.Button(new Rect(Screen.width-spellphowidth,Screen.height-spellphoheight*3,spellphowidth,spellphoheight),locallang))
 
      {   
             AllAudio.Play();
@@ -134,6 +134,9 @@ buttonheight = Screen.height * 0.16f;
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             TheButton.SetActive(true);
@@ -171,6 +174,13 @@ buttonheight = Screen.height * 0.16f;
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            theAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject canvas;
             canvas = GameObject.Find("Canvas");
@@ -249,15 +259,22 @@ buttonheight = Screen.height * 0.16f;
         }
         
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -267,15 +284,22 @@ buttonheight = Screen.height * 0.16f;
             isAudio.Play();
         }
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -285,8 +309,12 @@ buttonheight = Screen.height * 0.16f;
             aAudio.Play();
         }
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
       public void theButton()
@@ -301,10 +329,16 @@ buttonheight = Screen.height * 0.16f;
         }
         
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
   
 
@@ -312,9 +346,13 @@ buttonheight = Screen.height * 0.16f;
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
          if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();
@@ -325,6 +363,8 @@ buttonheight = Screen.height * 0.16f;
         }
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
 
@@ -346,7 +386,9 @@ buttonheight = Screen.height * 0.16f;
 
     private void EnableGUI()
     {mShowGUIButton = true;
-        Swap .gameObject.SetActive(true);}
+        Swap .gameObject.SetActive(true);
+        // the picture moves from the app's folder into the picture folder made in Start
+        System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);}
 
  
 }

@@ -54,7 +54,7 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
         {
             var color = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button( new Rect(Screen.width - spellphowidth, (Screen.height - spellphoheight*1.9f), spellphowidth, spellphoheight), secondlang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button( new Rect(Screen.width - spellphowidth, (Screen.height - spellphoheight*1.9f), spellphowidth, spellphoheight), secondlang))
             {
                 if(dropdownvalue==0)
                     AllAudioUS.Play();
@@ -67,7 +67,7 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
         {
             var color = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - spellphoheight*3), spellphowidth, spellphoheight), locallang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - spellphoheight*3), spellphowidth, spellphoheight), locallang))
             {
                 AllAudio.Play();
             }
@@ -120,6 +120,9 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);
@@ -148,6 +151,12 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
             GameObject explodeObj = GameObject.Find("Canvas");
             explodeObj.transform.Find("MSG").gameObject.SetActive(true);
 
@@ -237,45 +246,65 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
             thisAudio.Play();
 
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
             isAudioUS.Play();
         else
             isAudio.Play();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
             aAudioUS.Play();
         else
             aAudio.Play();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
             Obj4AudioUS.Play();
         else
             Obj4Audio.Play();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     #endregion
@@ -308,6 +337,8 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
     {
         mShowGUIButton = true;
         Swap.gameObject.SetActive(true);
+        // the picture moves from the app's folder into the picture folder made in Start
+        System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }
     #endregion Video stream
 }

@@ -53,7 +53,7 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
         {
             var color = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) ||  GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - spellphoheight*1.9f), spellphowidth, spellphoheight), secondlang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) ||  GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - spellphoheight*1.9f), spellphowidth, spellphoheight), secondlang))
             {
                 if(dropdownvalue==0)
                     AllAudioUS.Play();
@@ -66,7 +66,7 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
         {
             var color = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - spellphoheight*3), spellphowidth, spellphoheight), locallang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - spellphoheight*3), spellphowidth, spellphoheight), locallang))
             {
                 AllAudio.Play();
             }
@@ -119,6 +119,9 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);
@@ -150,6 +153,13 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
             theAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            theAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
             GameObject explodeObj = GameObject.Find("Canvas");
             explodeObj.transform.Find("MSG").gameObject.SetActive(true);
 
@@ -237,33 +247,54 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
         thisAudioUS.Play();
         else
         thisAudio.Play();
+        theAudio.Stop();
+        theAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void isButton()
     {
+        theAudio.Stop();
+        theAudioUS.Stop();
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
             isAudioUS.Play();
         else
             isAudio.Play();        aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void aButton()
     {
+        theAudio.Stop();
+        theAudioUS.Stop();
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
             aAudioUS.Play();
         else
             aAudio.Play();        
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void theButton()
@@ -273,21 +304,34 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
         else
             theAudio.Play();
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void objectButton()
     {
+        theAudio.Stop();
+        theAudioUS.Stop();
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
             Obj4AudioUS.Play();
         else
             Obj4Audio.Play();        AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     #endregion
@@ -320,6 +364,8 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
     {
         mShowGUIButton = true;
         Swap.gameObject.SetActive(true);
+        // the picture moves from the app's folder into the picture folder made in Start
+        System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }
     #endregion Video stream
 }

@@ -68,7 +68,7 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             Color guiColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(
              Screen.width - spellphowidth, // x
              Screen.height - (spellphoheight * 1.9f), // y
              spellphowidth, spellphoheight // Button Size
@@ -93,7 +93,7 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             Color guiColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(
              Screen.width - spellphowidth, // x
              Screen.height - (spellphoheight * 3.0f), // y
              spellphowidth, spellphoheight // Button Size
@@ -163,6 +163,9 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
 
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             
             OnTrackingFound();
             ThisButton.SetActive(true);
@@ -204,6 +207,13 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            theAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject go = GameObject.Find("Canvas");
             go.transform.Find("MSG").gameObject.SetActive(true);
@@ -290,15 +300,22 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             thisAudio.Play();
         }
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -310,14 +327,21 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             isAudio.Play();
         }
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -330,8 +354,12 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
         }
 
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void theButton()
@@ -347,18 +375,28 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             theAudio.Play();
         }
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -370,6 +408,8 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             Obj4Audio.Play();
         }
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
 
@@ -394,6 +434,8 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
     {
         mShowGUIButton = true;
         Swap.gameObject.SetActive(true);
+        // the picture moves from the app's folder into the picture folder made in Start
+        System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }
 
 

@@ -49,7 +49,7 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             GUI.backgroundColor = Color.clear;
 
             // Desktop input by Keyboard Key
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 1.9f, spellphowidth, spellphoheight), secondlang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 1.9f, spellphowidth, spellphoheight), secondlang))
             {
                 if (dropdownvalue == 0)
                 {
@@ -69,7 +69,7 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             GUI.backgroundColor = Color.clear;
 
             // Desktop input by Keyboard Key
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
             {
                AllAudio.Play();
             }
@@ -106,6 +106,9 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);
@@ -147,6 +150,12 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject TNICanvas = GameObject.Find("Canvas");
             TNICanvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -219,8 +228,11 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             thisAudio.Play();
         }
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
 
     }
 
@@ -228,6 +240,7 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -237,14 +250,18 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             isAudio.Play();
         }
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
     }
 
 
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -255,13 +272,17 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
         }
 
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
     }
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();

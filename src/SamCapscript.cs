@@ -48,7 +48,7 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             GUI.backgroundColor = Color.clear;
 
             // Desktop input by Keyboard Key
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 1.9f, spellphowidth, spellphoheight), secondlang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 1.9f, spellphowidth, spellphoheight), secondlang))
             {
                 if (dropdownvalue == 0)
                 {
@@ -68,7 +68,7 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             GUI.backgroundColor = Color.clear;
 
             // Desktop input by Keyboard Key
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
             {
                AllAudio.Play();
             }
@@ -105,6 +105,9 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);
@@ -146,6 +149,12 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject TNICanvas = GameObject.Find("Canvas");
             TNICanvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -218,9 +227,14 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             thisAudio.Play();
         }
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
 
     }
 
@@ -228,6 +242,7 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -237,15 +252,21 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             isAudio.Play();
         }
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
 
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -256,14 +277,20 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
         }
 
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();
@@ -273,6 +300,8 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             Obj4Audio.Play();
         }
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
 

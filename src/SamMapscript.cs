@@ -47,7 +47,7 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
             Color restoreColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
-            if ((Input.GetKeyDown((KeyCode.Return))) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
+            if (((Input.GetKeyDown((KeyCode.Return)) && dropdownvalue == 0)) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
             {
 
                 if (dropdownvalue == 0)
@@ -68,7 +68,7 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
             Color restoreColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
-            if ((Input.GetKeyDown((KeyCode.Return))) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
+            if (((Input.GetKeyDown((KeyCode.Return)) && dropdownvalue != 0)) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
             {
 
 
@@ -111,6 +111,9 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
 
             ThisButton.SetActive(true);
@@ -150,6 +153,12 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
 
             GameObject canvas;
@@ -233,14 +242,20 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
             thisAudio.Play();
         }
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
     public void isButton()
     {
 
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -251,14 +266,20 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
         }
 
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
 
     }
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -269,13 +290,19 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
         }
 
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -287,6 +314,8 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
         }
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
 
     }
 }

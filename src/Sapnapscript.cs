@@ -46,7 +46,7 @@ public class Sapnapscript : MonoBehaviour, ITrackableEventHandler
             Color restoreColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
-            if ((Input.GetKeyDown((KeyCode.Return))) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
+            if (((Input.GetKeyDown((KeyCode.Return)) && dropdownvalue == 0)) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
             {
 
                 if (dropdownvalue == 0)
@@ -66,7 +66,7 @@ public class Sapnapscript : MonoBehaviour, ITrackableEventHandler
             Color restoreColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
-            if ((Input.GetKeyDown((KeyCode.Return))) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
+            if (((Input.GetKeyDown((KeyCode.Return)) && dropdownvalue != 0)) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
             {
 
                 AllAudio.Play();
@@ -108,6 +108,9 @@ public class Sapnapscript : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.TRACKED ||
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
 
             ThisButton.SetActive(true);
@@ -149,6 +152,12 @@ public class Sapnapscript : MonoBehaviour, ITrackableEventHandler
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
 
             GameObject canvas;
@@ -233,15 +242,21 @@ public class Sapnapscript : MonoBehaviour, ITrackableEventHandler
         }
 
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
     public void isButton()
     {
 
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -252,15 +267,21 @@ public class Sapnapscript : MonoBehaviour, ITrackableEventHandler
         }
 
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
 
     }
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -271,14 +292,20 @@ public class Sapnapscript : MonoBehaviour, ITrackableEventHandler
         }
 
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
 
         if (dropdownindex.value == 0)
         {
@@ -291,6 +318,8 @@ public class Sapnapscript : MonoBehaviour, ITrackableEventHandler
 
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
 
     }
 }

@@ -64,7 +64,7 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
         {
             Color stdColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight*1.9f, spellphowidth, spellphoheight), secondlang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight*1.9f, spellphowidth, spellphoheight), secondlang))
             {
                 
 
@@ -87,7 +87,7 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
         {
             Color stdColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
             {
                 AllAudio.Play();
             }
@@ -144,6 +144,9 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED ||
             newStatus == TrackableBehaviour.Status.TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
 
 
             OnTrackingFound();
@@ -195,6 +198,14 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             Obj4Audio.Stop();
             Obj41Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            theAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            Obj41AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
             GameObject Go_Hello = GameObject.Find("Canvas");
 
             // Set Active State
@@ -272,12 +283,19 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             thisAudio.Play();
         }
         isAudio.Stop();
+        isAudioUS.Stop();
 		aAudio.Stop();
+		aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
    
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
 
     }
 
@@ -285,6 +303,7 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
 	public void isButton()
 	{
 		thisAudio.Stop ();
+		thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -295,18 +314,26 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             isAudio.Play();
         }
         aAudio.Stop ();
+        aAudioUS.Stop();
         theAudio.Stop ();
+        theAudioUS.Stop();
    
         Obj4Audio.Stop ();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop ();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
 
     }
 
 	public void aButton()
 	{
 		thisAudio.Stop ();
+		thisAudioUS.Stop();
 		isAudio.Stop ();
+		isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -318,10 +345,15 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
         }
        
         theAudio.Stop ();
+        theAudioUS.Stop();
    
         Obj4Audio.Stop ();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop ();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void theButton()
@@ -336,20 +368,31 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             theAudio.Play();
         }
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
       
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
     public void objectButton()
     {
        
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();
@@ -359,16 +402,23 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             Obj4Audio.Play();
         }
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void object1Button()
     {
 
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj41AudioUS.Play();
@@ -378,7 +428,10 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             Obj41Audio.Play();
         }
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     void Screenshot()
@@ -404,6 +457,8 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
     {
         mShowGUIButton = true;
         Swap.gameObject.SetActive(true);
+        // the picture moves from the app's folder into the picture folder made in Start
+        System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }
 
 

@@ -54,7 +54,7 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
         {
             Color stdColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight*1.9f, spellphowidth, spellphoheight), secondlang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight*1.9f, spellphowidth, spellphoheight), secondlang))
             {
 
 
@@ -76,7 +76,7 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
         {
             Color stdColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
             {
                 AllAudio.Play();
             }
@@ -119,6 +119,9 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
 			newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED ||
 			newStatus == TrackableBehaviour.Status.TRACKED) 
 		{
+			// a change between found statuses leaves the card and its sentence as they are
+			if (mButton)
+				return;
 			
 		
 			OnTrackingFound();
@@ -168,6 +171,12 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
             Obj4Audio.Stop ();
          
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
             GameObject Go_Hello = GameObject.Find("Canvas");
 
             // Set Active State
@@ -247,8 +256,11 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
         }
 
         isAudio.Stop();
+        isAudioUS.Stop();
 		aAudio.Stop();
+		aAudioUS.Stop();
         Obj4Audio.Stop ();
+        Obj4AudioUS.Stop();
        
 
     }
@@ -257,6 +269,7 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
 	public void isButton()
 	{
 		thisAudio.Stop ();
+		thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -266,14 +279,18 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
             isAudio.Play();
         }
         aAudio.Stop ();
+        aAudioUS.Stop();
         Obj4Audio.Stop ();
+        Obj4AudioUS.Stop();
         
     }
 
 	public void aButton()
 	{
 		thisAudio.Stop ();
+		thisAudioUS.Stop();
 		isAudio.Stop ();
+		isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -283,14 +300,18 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
             aAudio.Play();
         }
         Obj4Audio.Stop ();
+        Obj4AudioUS.Stop();
     }
  
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();

@@ -42,6 +42,9 @@ public class Tapmapscript : MonoBehaviour, ITrackableEventHandler
 			newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED ||
 			newStatus == TrackableBehaviour.Status.TRACKED) 
 		{
+			// a change between found statuses leaves the card and its sentence as they are
+			if (ThisButton.activeSelf)
+				return;
 			OnTrackingFound();
 			ThisButton.SetActive(true);
 			IsButton.SetActive(true);

@@ -64,9 +64,9 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
              GUI.backgroundColor = Color.clear;
 
 
-             // Pressing Return also counts as a press. The choice uses dropdownvalue as read in
+             // Return counts as a press at index 0 only. The choice uses dropdownvalue as read in
              // Update: index 0 plays the US sentence and every other index plays AllAudioTel.
-             if (Input.GetKeyDown(KeyCode.Return) ||  GUI.Button (new Rect (Screen.width - spellphowidth, Screen.height - (spellphoheight * (1.9f)), (spellphowidth), (spellphoheight)), secondlang))
+             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) ||  GUI.Button (new Rect (Screen.width - spellphowidth, Screen.height - (spellphoheight * (1.9f)), (spellphowidth), (spellphoheight)), secondlang))
              {
                  if (dropdownvalue == 0)
                      {
@@ -93,8 +93,9 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
              GUI.backgroundColor = Color.clear;
 
 
-             // This button always plays AllAudio, whatever the dropdown shows.
-             if (Input.GetKeyDown(KeyCode.Return) || GUI.Button (new Rect (Screen.width - spellphowidth, Screen.height - (spellphoheight * (3)), (spellphowidth), (spellphoheight)), locallang))
+             // This button always plays AllAudio, whatever the dropdown shows; Return presses it at
+             // any index but 0.
+             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button (new Rect (Screen.width - spellphowidth, Screen.height - (spellphoheight * (3)), (spellphowidth), (spellphoheight)), locallang))
              {
                  AllAudio.Play();
 
@@ -151,13 +152,16 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
                 newStatus == Vuforia.TrackableBehaviour.Status.TRACKED ||
                 newStatus == Vuforia.TrackableBehaviour.Status.EXTENDED_TRACKED)
             {
+                // a change between found statuses leaves the card and its sentence as they are
+                if (mButton)
+                    return;
                 OnTrackingFound();
                 ThisButton.SetActive(true);
                 IsButton.SetActive(true);
                 AButton.SetActive(true);
                 ObjButton.SetActive(true);
                 mButton = true;
-            // The full sentence plays once on each change into a tracked status.
+            // The full sentence plays once each time the card comes into view.
             if (dropdownindex.value == 0)
                 {
                 AllAudioUS.Play();
@@ -187,6 +191,12 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
             aAudio.Stop();
             Obj4Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
             GameObject imagetarget = GameObject.Find("Canvas");
             imagetarget.transform.Find("MSG").gameObject.SetActive(true);
 
@@ -286,13 +296,17 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
 
 
             isAudio.Stop();
+            isAudioUS.Stop();
             aAudio.Stop();
+            aAudioUS.Stop();
             Obj4Audio.Stop();
+            Obj4AudioUS.Stop();
         }
 
     public void isButton()
         {
             thisAudio.Stop();
+            thisAudioUS.Stop();
             if (dropdownindex.value == 0)
             {
                 isAudioUS.Play();
@@ -304,13 +318,17 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
 
             }
             aAudio.Stop();
+            aAudioUS.Stop();
             Obj4Audio.Stop();
+            Obj4AudioUS.Stop();
         }
 
     public void aButton()
         {
             thisAudio.Stop();
+            thisAudioUS.Stop();
             isAudio.Stop();
+            isAudioUS.Stop();
             if (dropdownindex.value == 0)
             {
                 aAudioUS.Play();
@@ -322,13 +340,17 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
 
             }
             Obj4Audio.Stop();
+            Obj4AudioUS.Stop();
         }
 
     public void objectButton()
         {
             thisAudio.Stop();
+            thisAudioUS.Stop();
             isAudio.Stop();
+            isAudioUS.Stop();
             aAudio.Stop();
+            aAudioUS.Stop();
             if (dropdownindex.value == 0)
             {
                 Obj4AudioUS.Play();

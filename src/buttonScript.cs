@@ -52,13 +52,15 @@ public class buttonScript : MonoBehaviour, ITrackableEventHandler {
 			newStatus == TrackableBehaviour.Status.TRACKED ||
 			newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
 		{
+			// a change between found statuses leaves the card and its sentence as they are
+			if (ThisButton.activeSelf)
+				return;
 			OnTrackingFound();
 			ThisButton.SetActive(true);
 			IsButton.SetActive (true);
 			AButton.SetActive (true);
 			ObjButton.SetActive (true);
-			// AllAudio plays on every change into a visible status, so it restarts when tracking
-			// moves between, for example, DETECTED and TRACKED.
+			// AllAudio plays each time the card comes into view.
 			AllAudio.Play ();
 		}
 		else

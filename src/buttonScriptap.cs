@@ -28,6 +28,9 @@ public class buttonScriptap : MonoBehaviour, ITrackableEventHandler {
         if (newStatus == TrackableBehaviour.Status.DETECTED || 
         newStatus == TrackableBehaviour.Status.TRACKED || 
         newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED) {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (ThisButton.activeSelf)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             IsButton.SetActive(true);

@@ -5,7 +5,8 @@
  * buttons, the mButton flag and the prompt message together. Start registers for tracking, creates
  * a picture folder and restores the saved dropdown index. Update keeps the button sizes and the
  * saved index current each frame. Screenshot saves a timestamped picture and plays a shutter
- * sound, and half a second later EnableGUI shows the Swap object.
+ * sound, and half a second later EnableGUI shows the Swap object and moves the picture into the
+ * picture folder.
  */
 using UnityEngine;
 using System;
@@ -80,9 +81,9 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
 
             // Sizes come from Update. On a 1280x720 screen each button is 243.2 by 115.2 pixels at
-            // x = 1036.8 and y = 720 - 115.2*1.9 = 501.12. Return also counts as a press. Index 0
-            // plays AllAudioUS and any other index plays AllAudioTel.
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - (spellphoheight * (1.9f)), (spellphowidth), (spellphoheight)), secondlang))
+            // x = 1036.8 and y = 720 - 115.2*1.9 = 501.12. Return counts as a press at index 0 only.
+            // Index 0 plays AllAudioUS and any other index plays AllAudioTel.
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - (spellphoheight * (1.9f)), (spellphowidth), (spellphoheight)), secondlang))
             {
 
                 if (dropdownvalue == 0)
@@ -113,8 +114,8 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
 
             // Placed at y = 720 - 115.2*3 = 374.4 on the same screen, just above the first button.
-            // It always plays AllAudio.
-            if (Input.GetKeyDown(KeyCode.Return) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - (spellphoheight * (3)), (spellphowidth), (spellphoheight)), locallang))
+            // It always plays AllAudio; Return presses it at any index but 0.
+            if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - (spellphoheight * (3)), (spellphowidth), (spellphoheight)), locallang))
             {
                 AllAudio.Play();
 
@@ -179,6 +180,9 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
             newStatus == Vuforia.TrackableBehaviour.Status.TRACKED ||
             newStatus == Vuforia.TrackableBehaviour.Status.EXTENDED_TRACKED)
         {
+            // a change between found statuses leaves the card and its sentence as they are
+            if (mButton)
+                return;
             OnTrackingFound();
             ThisButton.SetActive(true);
             TheButton.SetActive(true);
@@ -187,7 +191,7 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
             ObjButton.SetActive(true);
             Obj1Button.SetActive(true);
             mButton = true;
-            // The sentence plays once on each change into a tracked status: the US clip for index
+            // The sentence plays once each time the card comes into view: the US clip for index
             // 0, otherwise AllAudio.
             if (dropdownindex.value == 0)
             {
@@ -224,6 +228,14 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
             Obj4Audio.Stop();
             Obj41Audio.Stop();
             AllAudio.Stop();
+            thisAudioUS.Stop();
+            isAudioUS.Stop();
+            aAudioUS.Stop();
+            theAudioUS.Stop();
+            Obj4AudioUS.Stop();
+            Obj41AudioUS.Stop();
+            AllAudioUS.Stop();
+            AllAudioTel.Stop();
 
             GameObject imagetarget = GameObject.Find("Canvas");
             imagetarget.transform.Find("MSG").gameObject.SetActive(true);
@@ -324,16 +336,24 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
 
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void isButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             isAudioUS.Play();
@@ -347,17 +367,25 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
 
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void aButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             aAudioUS.Play();
@@ -371,10 +399,15 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
 
         theAudio.Stop();
+        theAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void theButton()
@@ -393,20 +426,31 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
         }
 
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     public void objectButton()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj4AudioUS.Play();
@@ -420,8 +464,11 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
 
         Obj41Audio.Stop();
+        Obj41AudioUS.Stop();
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     /// <summary>
@@ -431,9 +478,13 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
     public void object1Button()
     {
         thisAudio.Stop();
+        thisAudioUS.Stop();
         isAudio.Stop();
+        isAudioUS.Stop();
         aAudio.Stop();
+        aAudioUS.Stop();
         theAudio.Stop();
+        theAudioUS.Stop();
         if (dropdownindex.value == 0)
         {
             Obj41AudioUS.Play();
@@ -447,8 +498,11 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
 
         Obj4Audio.Stop();
+        Obj4AudioUS.Stop();
 
         AllAudio.Stop();
+        AllAudioUS.Stop();
+        AllAudioTel.Stop();
     }
 
     void Screenshot()
@@ -475,6 +529,8 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
     {
         mShowGUIButton = true;
         Swap.gameObject.SetActive(true);
+        // the picture moves from the app's folder into the picture folder made in Start
+        System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }
 
 

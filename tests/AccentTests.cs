@@ -32,6 +32,10 @@ public class AccentTests
         s.Card("Hatscriptt", "hat");
         s.Run("found hat");
         s.Run("select 2");
+        // Return replays the sentence in the chosen accent alone
+        s.Run("key Return");
+        Assert.True(Scene.Playing("hat/AllAudio"));
+        Assert.False(Scene.Playing("hat/AllAudioTel"));
         s.Run("press secondlang");
         Assert.True(Scene.Playing("hat/AllAudioTel"));
         s.Run("press locallang");

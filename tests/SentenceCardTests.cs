@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using Vuforia;
 using Xunit;
 
 public class SentenceCardTests
@@ -26,12 +27,16 @@ public class SentenceCardTests
         s.Run("found card");
         Assert.All(buttons, b => Assert.True(b.activeSelf));
         Assert.True(Scene.Playing("card/AllAudio"));
+        // a change between found statuses leaves the sentence as it is
+        Scene.Find("card/AllAudio").GetComponent<AudioSource>().Stop();
+        card.GetComponent<TrackableBehaviour>().Report(TrackableBehaviour.Status.EXTENDED_TRACKED);
+        Assert.False(Scene.Playing("card/AllAudio"));
 
         // a card without an "a" in its sentence has no AButton for aButton
-        foreach (var word in card.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(m => m.GetParameters().Length == 0))
+        var words = card.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+            .Where(m => m.GetParameters().Length == 0 && !(m.Name == "aButton" && card.GetType().GetField("AButton") == null)).ToArray();
+        foreach (var word in words)
         {
-            if (word.Name == "aButton" && card.GetType().GetField("AButton") == null)
-                continue;
             var before = sounds.Where(a => a.isPlaying).ToArray();
             s.Run($"click {script}.{word.Name}");
             Assert.Contains(sounds, a => a.isPlaying && !before.Contains(a));
@@ -41,6 +46,17 @@ public class SentenceCardTests
         Assert.All(buttons, b => Assert.False(b.activeSelf));
         Assert.False(Scene.Playing("card/AllAudio"));
         Assert.True(Scene.Shown("Canvas/MSG"));
+
+        // in the US set too, a word stops the word before it, and a loss stops every sound
+        s.Run("select 0");
+        s.Run("found card");
+        foreach (var word in words)
+        {
+            s.Run($"click {script}.{word.Name}");
+            Assert.Single(sounds, a => a.isPlaying && !a.name.StartsWith("All"));
+        }
+        s.Run("lost card");
+        Assert.DoesNotContain(sounds, a => a.isPlaying);
     }
 
     [Fact]

@@ -30,6 +30,18 @@ public class SnapshotTests
     }
 
     [Fact]
+    public void ASentenceCardsScreenshotLandsInThePictureFolder()
+    {
+        var s = Scene.New();
+        var card = s.Card("manunderscript", "under");
+        s.Run("wait 0.1");
+        card.SendMessage("Screenshot");
+        s.Run("wait 0.6");
+        Assert.Empty(Pictures());
+        Assert.Contains(Directory.GetFiles(Example.Session.Gallery), f => Path.GetFileName(f).StartsWith("ABCLearn_under_"));
+    }
+
+    [Fact]
     public void RotateOnlySnapsWithItsClick()
     {
         var s = Scene.New();
