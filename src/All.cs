@@ -104,6 +104,10 @@ public class All : MonoBehaviour, ITrackableEventHandler
             objectaudio2.Stop();
             objectaudio3.Stop();
             objectaudio4.Stop();
+            objectaudio1US.Stop();
+            objectaudio2US.Stop();
+            objectaudio3US.Stop();
+            objectaudio4US.Stop();
 
             GameObject m_Canvas = GameObject.Find("Canvas");
             m_Canvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -128,8 +132,11 @@ public class All : MonoBehaviour, ITrackableEventHandler
             objectaudio1.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
 
     }
 
@@ -156,8 +163,11 @@ public class All : MonoBehaviour, ITrackableEventHandler
         }
 
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
     }
 
     public void object3()
@@ -175,8 +185,11 @@ public class All : MonoBehaviour, ITrackableEventHandler
             objectaudio3.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
     }
 
     public void object4()
@@ -194,8 +207,11 @@ public class All : MonoBehaviour, ITrackableEventHandler
             objectaudio4.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
     }
 
 }

@@ -108,6 +108,10 @@ public class Allag : MonoBehaviour, ITrackableEventHandler {
 			objectaudio2.Stop();
 			objectaudio3.Stop();
 			objectaudio4.Stop();
+			objectaudio1US.Stop();
+			objectaudio2US.Stop();
+			objectaudio3US.Stop();
+			objectaudio4US.Stop();
 
 			GameObject myCanvas = GameObject.Find("Canvas");
 			myCanvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -131,8 +135,11 @@ public class Allag : MonoBehaviour, ITrackableEventHandler {
 
 		
 		objectaudio2.Stop();
+		objectaudio2US.Stop();
 		objectaudio3.Stop();
+		objectaudio3US.Stop();
 		objectaudio4.Stop();
+		objectaudio4US.Stop();
 	}
 	
 	public void object2() {
@@ -149,8 +156,11 @@ public class Allag : MonoBehaviour, ITrackableEventHandler {
 		}
 
 		objectaudio1.Stop();
+		objectaudio1US.Stop();
 		objectaudio3.Stop();
+		objectaudio3US.Stop();
 		objectaudio4.Stop();
+		objectaudio4US.Stop();
 	}
 	public void PressBack(){
 		SceneManager.LoadScene ("homestart");
@@ -168,8 +178,11 @@ public class Allag : MonoBehaviour, ITrackableEventHandler {
  			objectaudio3.Play();
 		
 		objectaudio2.Stop();
+		objectaudio2US.Stop();
 		objectaudio1.Stop();
+		objectaudio1US.Stop();
 		objectaudio4.Stop();
+		objectaudio4US.Stop();
 	}
 	
 	public void object4() {
@@ -184,8 +197,11 @@ public class Allag : MonoBehaviour, ITrackableEventHandler {
  			objectaudio4.Play();
 
 		objectaudio2.Stop();
+		objectaudio2US.Stop();
 		objectaudio3.Stop();
+		objectaudio3US.Stop();
 		objectaudio1.Stop();
+		objectaudio1US.Stop();
 	}
 	
 	private void Screenshot() {

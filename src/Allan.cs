@@ -133,6 +133,10 @@ public class Allan : MonoBehaviour, ITrackableEventHandler
             objectaudio2.Stop();
             objectaudio3.Stop();
             objectaudio4.Stop();
+            objectaudio1US.Stop();
+            objectaudio2US.Stop();
+            objectaudio3US.Stop();
+            objectaudio4US.Stop();
 
             GameObject go = GameObject.Find("Canvas");
             go.transform.Find("MSG").gameObject.SetActive(true);
@@ -164,8 +168,11 @@ public class Allan : MonoBehaviour, ITrackableEventHandler
             objectaudio1.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
     }
 
     public void backButton()
@@ -190,8 +197,11 @@ public class Allan : MonoBehaviour, ITrackableEventHandler
             objectaudio2.Play();
         }
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
 
     }
 
@@ -212,8 +222,11 @@ public class Allan : MonoBehaviour, ITrackableEventHandler
             objectaudio3.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
 
     }
 
@@ -234,8 +247,11 @@ public class Allan : MonoBehaviour, ITrackableEventHandler
             objectaudio4.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
     }
 
 }

@@ -132,6 +132,10 @@ public class Allap : MonoBehaviour, ITrackableEventHandler
             objectaudio2.Stop();
             objectaudio3.Stop();
             objectaudio4.Stop();
+            objectaudio1US.Stop();
+            objectaudio2US.Stop();
+            objectaudio3US.Stop();
+            objectaudio4US.Stop();
 
             GameObject go = GameObject.Find("Canvas");
             go.transform.Find("MSG").gameObject.SetActive(true);
@@ -163,8 +167,11 @@ public class Allap : MonoBehaviour, ITrackableEventHandler
             objectaudio1.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
     }
 
     public void backButton()
@@ -189,8 +196,11 @@ public class Allap : MonoBehaviour, ITrackableEventHandler
             objectaudio2.Play();
         }
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
 
     }
 
@@ -211,8 +221,11 @@ public class Allap : MonoBehaviour, ITrackableEventHandler
             objectaudio3.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
 
     }
 
@@ -233,8 +246,11 @@ public class Allap : MonoBehaviour, ITrackableEventHandler
             objectaudio4.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
     }
 
 }

@@ -182,9 +182,10 @@ public class CatAnimation : MonoBehaviour
             hattext.GetComponent<Text>().text = string.Empty;
 
 
-            // The IsInvoking guard skips scheduling when a call is already pending, and the
-            // pending call keeps its original time. For example, press twice 0.3 s apart and is
-            // still appears 0.5 s after the first press, only 0.2 s after the second.
+            // Each press cancels what is pending and schedules the words anew, so the guards below
+            // always find nothing pending.
+            // words still pending from the pose before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText"))
             {
                 Invoke("ThisText", 0.1f);
@@ -247,6 +248,8 @@ public class CatAnimation : MonoBehaviour
             mat.Stop();
             hat.Stop();
             cat.Stop();
+            // words still pending from the pose before are dropped
+            CancelInvoke();
             if (!IsInvoking("Fat1Text"))
             {
                 Invoke("Fat1Text", 0.1f);
@@ -313,6 +316,8 @@ public class CatAnimation : MonoBehaviour
             fattext.GetComponent<Text>().text = string.Empty;
             hattext.GetComponent<Text>().text = string.Empty;
 
+            // words still pending from the pose before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText"))
             {
                 Invoke("ThisText", 0.1f);
@@ -378,6 +383,8 @@ public class CatAnimation : MonoBehaviour
             hattext.GetComponent<Text>().text = string.Empty;
 
 
+            // words still pending from the pose before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText"))
             {
             Invoke("ThisText", 0.1f);

@@ -119,17 +119,29 @@ public class CatScript : MonoBehaviour
         }
         
         Fatsound.Stop();
+        FatsoundUS.Stop();
         Hatsound.Stop();
+        HatsoundUS.Stop();
         Matsound.Stop();
+        MatsoundUS.Stop();
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);
@@ -149,6 +161,8 @@ public class CatScript : MonoBehaviour
         Isfat.SetActive(false);
         Afat.SetActive(false);
         
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if (!IsInvoking("ThisText"))
         {
             Invoke("ThisText", 0.1f);
@@ -177,6 +191,7 @@ public class CatScript : MonoBehaviour
         Hat.SetActive(false);
         Mat.SetActive(false);
         Catsound.Stop();
+        CatsoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             FatsoundUS.Play();
@@ -186,16 +201,27 @@ public class CatScript : MonoBehaviour
             Fatsound.Play();
         }
         Hatsound.Stop();
+        HatsoundUS.Stop();
         Matsound.Stop();
+        MatsoundUS.Stop();
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);
@@ -215,6 +241,8 @@ public class CatScript : MonoBehaviour
         Isfat.SetActive(false);
         Afat.SetActive(false);
         
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if (!IsInvoking("ThisfatText"))
         {
             Invoke("ThisfatText", 0.1f);
@@ -242,11 +270,14 @@ public class CatScript : MonoBehaviour
 
     public void HatObj()
     {
+        Cat.SetActive(false);
         Fat.SetActive(false);
         Hat.SetActive(true);
         Mat.SetActive(false);
         Catsound.Stop();
+        CatsoundUS.Stop();
         Fatsound.Stop();
+        FatsoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             HatsoundUS.Play();
@@ -256,15 +287,25 @@ public class CatScript : MonoBehaviour
             Hatsound.Play();
         }
         Matsound.Stop();
+        MatsoundUS.Stop();
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);
@@ -284,6 +325,8 @@ public class CatScript : MonoBehaviour
         Isfat.SetActive(false);
         Afat.SetActive(false);
         
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if (!IsInvoking("ThisText"))
         {
             Invoke("ThisText", 0.1f);
@@ -312,8 +355,11 @@ public class CatScript : MonoBehaviour
         Hat.SetActive(false);
         Mat.SetActive(true);
         Catsound.Stop();
+        CatsoundUS.Stop();
         Fatsound.Stop();
+        FatsoundUS.Stop();
         Hatsound.Stop();
+        HatsoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             MatsoundUS.Play();
@@ -323,14 +369,23 @@ public class CatScript : MonoBehaviour
             Matsound.Play();
         }
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);
@@ -350,6 +405,8 @@ public class CatScript : MonoBehaviour
         Thisfat.SetActive(false);
         Isfat.SetActive(false);
         Afat.SetActive(false);
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if (!IsInvoking("FatText2"))
         {
             Invoke("FatText2", 0.1f);
@@ -393,18 +450,27 @@ public class CatScript : MonoBehaviour
             thissound.Play();
         }
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
     }
 
     public void isaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             issoundUS.Play();
@@ -414,19 +480,28 @@ public class CatScript : MonoBehaviour
             issound.Play();
         }
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
 
     }
 
     public void aaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             asoundUS.Play();
@@ -436,18 +511,27 @@ public class CatScript : MonoBehaviour
             asound.Play();
         }
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
     }
 
     public void cat1audio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             cat1soundUS.Play();
@@ -457,18 +541,27 @@ public class CatScript : MonoBehaviour
             cat1sound.Play();
         }
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
     }
 
     public void fat1audio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         if (dropdownindex.value == 0)
         {
             fat1soundUS.Play();
@@ -478,18 +571,27 @@ public class CatScript : MonoBehaviour
             fat1sound.Play();
         }
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
     }
 
     public void hat1audio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         if (dropdownindex.value == 0)
         {
             hat1soundUS.Play();
@@ -499,18 +601,27 @@ public class CatScript : MonoBehaviour
             hat1sound.Play();
         }
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
     }
 
     public void mat1audio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         if (dropdownindex.value == 0)
         {
             mat1soundUS.Play();
@@ -520,18 +631,27 @@ public class CatScript : MonoBehaviour
             mat1sound.Play();
         }
         satsound.Stop();
+        satsoundUS.Stop();
         onsound.Stop();
+        onsoundUS.Stop();
     }
 
     public void sataudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         if (dropdownindex.value == 0)
         {
             satsoundUS.Play();
@@ -541,18 +661,27 @@ public class CatScript : MonoBehaviour
             satsound.Play();
         }
         onsound.Stop();
+        onsoundUS.Stop();
     }     
     
     public void onaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         cat1sound.Stop();
+        cat1soundUS.Stop();
         fat1sound.Stop();
+        fat1soundUS.Stop();
         hat1sound.Stop();
+        hat1soundUS.Stop();
         mat1sound.Stop();
+        mat1soundUS.Stop();
         satsound.Stop();
+        satsoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             onsoundUS.Play();

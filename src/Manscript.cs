@@ -96,8 +96,13 @@ public class Manscript : MonoBehaviour
             Mansound.Play();
         }
         Fansound.Stop();
+        FansoundUS.Stop();
         Vansound.Stop();
+        VansoundUS.Stop();
         Tansound.Stop();
+        TansoundUS.Stop();
+        Undersound.Stop();
+        UndersoundUS.Stop();
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);
@@ -108,9 +113,16 @@ public class Manscript : MonoBehaviour
         Colortext.SetActive(false);
         Istext1.SetActive(false);
         Tantext.SetActive(false);
+        Man1text.SetActive(false);
+        Is1text.SetActive(false);
+        Undertext.SetActive(false);
+        Thetext.SetActive(false);
+        Fan1text.SetActive(false);
 
         textman.SetActive(false);
 
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if (!IsInvoking("ThisText")) {
             Invoke("ThisText",0.1f);
         }   
@@ -133,6 +145,7 @@ public class Manscript : MonoBehaviour
         Van.SetActive(false);
         Tan.SetActive(false);
         Mansound.Stop();
+        MansoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             FansoundUS.Play();
@@ -142,7 +155,11 @@ public class Manscript : MonoBehaviour
             Fansound.Play();
         }
         Vansound.Stop();
+        VansoundUS.Stop();
         Tansound.Stop();
+        TansoundUS.Stop();
+        Undersound.Stop();
+        UndersoundUS.Stop();
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);
@@ -153,8 +170,15 @@ public class Manscript : MonoBehaviour
         Colortext.SetActive(false);
         Istext1.SetActive(false);
         Tantext.SetActive(false);
+        Man1text.SetActive(false);
+        Is1text.SetActive(false);
+        Undertext.SetActive(false);
+        Thetext.SetActive(false);
+        Fan1text.SetActive(false);
         textman.SetActive(false);
 
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if (!IsInvoking("ThisText"))
         {
             Invoke("ThisText", 0.1f);
@@ -180,7 +204,9 @@ public class Manscript : MonoBehaviour
         Van.SetActive(true);
         Tan.SetActive(false);
         Mansound.Stop();
+        MansoundUS.Stop();
         Fansound.Stop();
+        FansoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             VansoundUS.Play();
@@ -190,6 +216,9 @@ public class Manscript : MonoBehaviour
             Vansound.Play();
         }
         Tansound.Stop();
+        TansoundUS.Stop();
+        Undersound.Stop();
+        UndersoundUS.Stop();
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);
@@ -200,8 +229,15 @@ public class Manscript : MonoBehaviour
         Colortext.SetActive(false);
         Istext1.SetActive(false);
         Tantext.SetActive(false);
+        Man1text.SetActive(false);
+        Is1text.SetActive(false);
+        Undertext.SetActive(false);
+        Thetext.SetActive(false);
+        Fan1text.SetActive(false);
         textman.SetActive(false);
 
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if (!IsInvoking("ThisText"))
         {
             Invoke("ThisText", 0.1f);
@@ -227,8 +263,11 @@ public class Manscript : MonoBehaviour
         Van.SetActive(false);
         Tan.SetActive(true);
         Mansound.Stop();
+        MansoundUS.Stop();
         Fansound.Stop();
+        FansoundUS.Stop();
         Vansound.Stop();
+        VansoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             TansoundUS.Play();
@@ -237,6 +276,8 @@ public class Manscript : MonoBehaviour
         {
             Tansound.Play();
         }
+        Undersound.Stop();
+        UndersoundUS.Stop();
         This.SetActive(false);
         Is.SetActive(false);
         a.SetActive(false);
@@ -247,8 +288,15 @@ public class Manscript : MonoBehaviour
         Colortext.SetActive(false);
         Istext1.SetActive(false);
         Tantext.SetActive(false);
+        Man1text.SetActive(false);
+        Is1text.SetActive(false);
+        Undertext.SetActive(false);
+        Thetext.SetActive(false);
+        Fan1text.SetActive(false);
         textman.SetActive(false);
 
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if(!IsInvoking("VanText2"))
         {
             Invoke("VanText2", 0.1f);
@@ -274,9 +322,13 @@ public class Manscript : MonoBehaviour
         Van.SetActive(false);
         Tan.SetActive(false);
         Mansound.Stop();
+        MansoundUS.Stop();
         Fansound.Stop();
+        FansoundUS.Stop();
         Vansound.Stop();
+        VansoundUS.Stop();
         Tansound.Stop();
+        TansoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             UndersoundUS.Play();
@@ -303,6 +355,8 @@ public class Manscript : MonoBehaviour
         Fan1text.SetActive(false);
         textman.SetActive(false);
 
+        // reveals still pending from the object before are dropped
+        CancelInvoke();
         if (!IsInvoking("Mantext2"))
         {
             Invoke("Mantext2", 0.1f);
@@ -336,19 +390,29 @@ public class Manscript : MonoBehaviour
             thissound.Play();
         }
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         mansound.Stop();
+        mansoundUS.Stop();
         fansound.Stop();
+        fansoundUS.Stop();
         vansound.Stop();
+        vansoundUS.Stop();
         colorsound.Stop();
+        colorsoundUS.Stop();
         tansound.Stop();
+        tansoundUS.Stop();
         under.Stop();
+        underUS.Stop();
         the.Stop();
+        theUS.Stop();
     }
 
     public void isaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             issoundUS.Play();
@@ -358,19 +422,29 @@ public class Manscript : MonoBehaviour
             issound.Play();
         }
         asound.Stop();
+        asoundUS.Stop();
         mansound.Stop();
+        mansoundUS.Stop();
         fansound.Stop();
+        fansoundUS.Stop();
         vansound.Stop();
+        vansoundUS.Stop();
         colorsound.Stop();
+        colorsoundUS.Stop();
         tansound.Stop();
+        tansoundUS.Stop();
         under.Stop();
+        underUS.Stop();
         the.Stop();
+        theUS.Stop();
     }
 
     public void aaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             asoundUS.Play();
@@ -380,19 +454,29 @@ public class Manscript : MonoBehaviour
             asound.Play();
         }
         mansound.Stop();
+        mansoundUS.Stop();
         fansound.Stop();
+        fansoundUS.Stop();
         vansound.Stop();
+        vansoundUS.Stop();
         colorsound.Stop();
+        colorsoundUS.Stop();
         tansound.Stop();
+        tansoundUS.Stop();
         under.Stop();
+        underUS.Stop();
         the.Stop();
+        theUS.Stop();
     }
 
     public void manaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             mansoundUS.Play();
@@ -402,19 +486,29 @@ public class Manscript : MonoBehaviour
             mansound.Play();
         }
         fansound.Stop();
+        fansoundUS.Stop();
         vansound.Stop();
+        vansoundUS.Stop();
         colorsound.Stop();
+        colorsoundUS.Stop();
         tansound.Stop();
+        tansoundUS.Stop();
         under.Stop();
+        underUS.Stop();
         the.Stop();
+        theUS.Stop();
     }
 
     public void fanaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         mansound.Stop();
+        mansoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             fansoundUS.Play();
@@ -424,19 +518,29 @@ public class Manscript : MonoBehaviour
             fansound.Play();
         }
         vansound.Stop();
+        vansoundUS.Stop();
         colorsound.Stop();
+        colorsoundUS.Stop();
         tansound.Stop();
+        tansoundUS.Stop();
         under.Stop();
+        underUS.Stop();
         the.Stop();
+        theUS.Stop();
     }
 
     public void vanaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         mansound.Stop();
+        mansoundUS.Stop();
         fansound.Stop();
+        fansoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             vansoundUS.Play();
@@ -446,19 +550,29 @@ public class Manscript : MonoBehaviour
             vansound.Play();
         }
         colorsound.Stop();
+        colorsoundUS.Stop();
         tansound.Stop();
+        tansoundUS.Stop();
         under.Stop();
+        underUS.Stop();
         the.Stop();
+        theUS.Stop();
     }
 
     public void coloraudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         mansound.Stop();
+        mansoundUS.Stop();
         fansound.Stop();
+        fansoundUS.Stop();
         vansound.Stop();
+        vansoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             colorsoundUS.Play();
@@ -468,19 +582,29 @@ public class Manscript : MonoBehaviour
             colorsound.Play();
         }
         tansound.Stop();
+        tansoundUS.Stop();
         under.Stop();
+        underUS.Stop();
         the.Stop();
+        theUS.Stop();
     }
 
     public void tanaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         mansound.Stop();
+        mansoundUS.Stop();
         fansound.Stop();
+        fansoundUS.Stop();
         vansound.Stop();
+        vansoundUS.Stop();
         colorsound.Stop();
+        colorsoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             tansoundUS.Play();
@@ -490,20 +614,31 @@ public class Manscript : MonoBehaviour
             tansound.Play();
         }
         under.Stop();
+        underUS.Stop();
         the.Stop();
+        theUS.Stop();
     }
 
     public void theaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         mansound.Stop();
+        mansoundUS.Stop();
         fansound.Stop();
+        fansoundUS.Stop();
         vansound.Stop();
+        vansoundUS.Stop();
         colorsound.Stop();
+        colorsoundUS.Stop();
         tansound.Stop();
+        tansoundUS.Stop();
         under.Stop();
+        underUS.Stop();
         if (dropdownindex.value == 0)
         {
             theUS.Play();
@@ -517,13 +652,21 @@ public class Manscript : MonoBehaviour
     public void underaudio()
     {
         thissound.Stop();
+        thissoundUS.Stop();
         issound.Stop();
+        issoundUS.Stop();
         asound.Stop();
+        asoundUS.Stop();
         mansound.Stop();
+        mansoundUS.Stop();
         fansound.Stop();
+        fansoundUS.Stop();
         vansound.Stop();
+        vansoundUS.Stop();
         colorsound.Stop();
+        colorsoundUS.Stop();
         tansound.Stop();
+        tansoundUS.Stop();
         if (dropdownindex.value == 0)
         {
             underUS.Play();

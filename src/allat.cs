@@ -135,6 +135,11 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
             objectaudio3.Stop();
             objectaudio4.Stop();
             objectaudio5.Stop();
+            objectaudio1US.Stop();
+            objectaudio2US.Stop();
+            objectaudio3US.Stop();
+            objectaudio4US.Stop();
+            objectaudio5US.Stop();
 
             GameObject canvas = GameObject.Find("Canvas");
             canvas.transform.Find("MSG").gameObject.SetActive(true);
@@ -163,9 +168,13 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
             objectaudio1.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
         objectaudio5.Stop();
+        objectaudio5US.Stop();
     }
 
     public void object2()
@@ -186,9 +195,13 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
         }
 
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
         objectaudio5.Stop();
+        objectaudio5US.Stop();
     }
 
     public void PressBack()
@@ -213,9 +226,13 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
             objectaudio3.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio4.Stop();
+        objectaudio4US.Stop();
         objectaudio5.Stop();
+        objectaudio5US.Stop();
     }
 
 
@@ -236,9 +253,13 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
             objectaudio4.Play();
         }
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
         objectaudio5.Stop();
+        objectaudio5US.Stop();
     }
     public void object5()
     {
@@ -257,9 +278,13 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
             objectaudio5.Play(); 
         }
         objectaudio4.Stop();
+        objectaudio4US.Stop();
         objectaudio2.Stop();
+        objectaudio2US.Stop();
         objectaudio3.Stop();
+        objectaudio3US.Stop();
         objectaudio1.Stop();
+        objectaudio1US.Stop();
     }
 
     void Screenshot()

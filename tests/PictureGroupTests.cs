@@ -25,6 +25,14 @@ public class PictureGroupTests
         Assert.False(Scene.Shown("group/obj3"));
         Assert.False(Scene.Shown("group/Object1"));
         Assert.False(Scene.Playing("group/objectaudio3"));
+        // in the US set too, a picture stops the one before it, and a loss stops every sound
+        s.Run("select 0");
+        s.Run("found group");
+        s.Run($"click {script}.object1");
+        s.Run($"click {script}.object2");
+        Assert.False(Scene.Playing("group/objectaudio1US"));
+        s.Run("lost group");
+        Assert.False(Scene.Playing("group/objectaudio2US"));
         s.Run($"click {script}.{back}");
         Assert.Equal("homestart", SceneManager.GetActiveScene().name);
     }

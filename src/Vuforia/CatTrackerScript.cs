@@ -179,6 +179,11 @@ namespace Vuforia
                 Hatsound.Stop();
                 Matsound.Stop();
                 Mat1sound.Stop();
+                CatsoundUS.Stop();
+                FatsoundUS.Stop();
+                HatsoundUS.Stop();
+                MatsoundUS.Stop();
+                Mat1soundUS.Stop();
                 
                 Cat.SetActive(false);
                 Fat.SetActive(false);
@@ -218,9 +223,13 @@ namespace Vuforia
                 Catsound.Play();
             }
             Fatsound.Stop();
+            FatsoundUS.Stop();
             Hatsound.Stop();
+            HatsoundUS.Stop();
             Matsound.Stop();
+            MatsoundUS.Stop();
             Mat1sound.Stop();
+            Mat1soundUS.Stop();
             This.SetActive(false);
             Is.SetActive(false);
             a.SetActive(false);
@@ -241,6 +250,8 @@ namespace Vuforia
             Isfat.SetActive(false);
             Afat.SetActive(false);
             
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText"))
             {
                 Invoke("ThisText", 0.1f);
@@ -269,6 +280,7 @@ namespace Vuforia
             Hat.SetActive(false);
             Mat.SetActive(false);
             Catsound.Stop();
+            CatsoundUS.Stop();
             if (dropdownindex.value == 0)
             {
                 FatsoundUS.Play();
@@ -278,8 +290,11 @@ namespace Vuforia
                 Fatsound.Play();
             }
             Hatsound.Stop();
+            HatsoundUS.Stop();
             Matsound.Stop();
+            MatsoundUS.Stop();
             Mat1sound.Stop();
+            Mat1soundUS.Stop();
             This.SetActive(false);
             Is.SetActive(false);
             a.SetActive(false);
@@ -300,6 +315,8 @@ namespace Vuforia
             Isfat.SetActive(false);
             Afat.SetActive(false);
             
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisfatText"))
             {
                 Invoke("ThisfatText", 0.1f);
@@ -327,11 +344,14 @@ namespace Vuforia
 
         public void HatObj()
         {
+            Cat.SetActive(false);
             Fat.SetActive(false);
             Hat.SetActive(true);
             Mat.SetActive(false);
             Catsound.Stop();
+            CatsoundUS.Stop();
             Fatsound.Stop();
+            FatsoundUS.Stop();
             if (dropdownindex.value == 0)
             {
                 HatsoundUS.Play();
@@ -341,7 +361,9 @@ namespace Vuforia
                 Hatsound.Play();
             }
             Matsound.Stop();
+            MatsoundUS.Stop();
             Mat1sound.Stop();
+            Mat1soundUS.Stop();
             This.SetActive(false);
             Is.SetActive(false);
             a.SetActive(false);
@@ -362,6 +384,8 @@ namespace Vuforia
             Isfat.SetActive(false);
             Afat.SetActive(false);
             
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText"))
             {
                 Invoke("ThisText", 0.1f);
@@ -391,8 +415,11 @@ namespace Vuforia
             Mat.SetActive(true);
             matterrain.SetActive(true);
             Catsound.Stop();
+            CatsoundUS.Stop();
             Fatsound.Stop();
+            FatsoundUS.Stop();
             Hatsound.Stop();
+            HatsoundUS.Stop();
             if (dropdownindex.value == 0)
             {
                 MatsoundUS.Play();
@@ -402,6 +429,7 @@ namespace Vuforia
                 Matsound.Play();
             }
             Mat1sound.Stop();
+            Mat1soundUS.Stop();
             This.SetActive(false);
             Is.SetActive(false);
             a.SetActive(false);
@@ -420,6 +448,8 @@ namespace Vuforia
             Thisfat.SetActive(false);
             Isfat.SetActive(false);
             Afat.SetActive(false);
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("FatText2"))
             {
                 Invoke("FatText2", 0.1f);
@@ -459,9 +489,13 @@ namespace Vuforia
             Mat.SetActive(false);
             matterrain.SetActive(true);
             Catsound.Stop();
+            CatsoundUS.Stop();
             Fatsound.Stop();
+            FatsoundUS.Stop();
             Hatsound.Stop();
+            HatsoundUS.Stop();
             Matsound.Stop();
+            MatsoundUS.Stop();
             if (dropdownindex.value == 0)
             {
                 Mat1soundUS.Play();
@@ -488,6 +522,8 @@ namespace Vuforia
             Thisfat.SetActive(false);
             Isfat.SetActive(false);
             Afat.SetActive(false);
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText"))
             {
                 Invoke("ThisText", 0.1f);

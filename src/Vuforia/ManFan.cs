@@ -165,6 +165,12 @@ namespace Vuforia
                 fansound.Stop();
                 vansound.Stop();
                 tansound.Stop();
+                Undersound.Stop();
+                mansoundUS.Stop();
+                fansoundUS.Stop();
+                vansoundUS.Stop();
+                tansoundUS.Stop();
+                UndersoundUS.Stop();
                 Textman.SetActive(false);
                 Thisbutton.SetActive(false);
                 isbutton.SetActive(false);
@@ -208,8 +214,11 @@ namespace Vuforia
                 mansound.Play();
             }
             fansound.Stop();
+            fansoundUS.Stop();
             vansound.Stop();
+            vansoundUS.Stop();
             tansound.Stop();
+            tansoundUS.Stop();
 
             Thisbutton.SetActive(false);
             isbutton.SetActive(false);
@@ -229,6 +238,8 @@ namespace Vuforia
             Textman.SetActive(false);
             Textman.SetActive(false);
 
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText")) Invoke("ThisText",0.1f);
             if(!IsInvoking("IsText")) Invoke("IsText",0.5f);
             if(!IsInvoking("AText")) Invoke("AText",1f);
@@ -243,6 +254,7 @@ namespace Vuforia
             Tan.SetActive(false);
 
             mansound.Stop();
+            mansoundUS.Stop();
             
             if (dropdownindex.value == 0)
             {
@@ -254,7 +266,9 @@ namespace Vuforia
             }
             
             vansound.Stop();
+            vansoundUS.Stop();
             tansound.Stop();
+            tansoundUS.Stop();
             
             Thisbutton.SetActive(false);
             isbutton.SetActive(false);
@@ -274,6 +288,8 @@ namespace Vuforia
             Textman.SetActive(false);
             Textman.SetActive(false);
 
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText")) Invoke("ThisText",0.1f);
             if(!IsInvoking("IsText")) Invoke("IsText",0.5f);
             if(!IsInvoking("AText")) Invoke("AText",1f);
@@ -288,7 +304,9 @@ namespace Vuforia
             Tan.SetActive(false);
 
             mansound.Stop();
+            mansoundUS.Stop();
             fansound.Stop();
+            fansoundUS.Stop();
             
             if (dropdownindex.value == 0)
             {
@@ -301,6 +319,7 @@ namespace Vuforia
 
             
             tansound.Stop();
+            tansoundUS.Stop();
             
             Thisbutton.SetActive(false);
             isbutton.SetActive(false);
@@ -320,6 +339,8 @@ namespace Vuforia
             Textman.SetActive(false);
             Textman.SetActive(false);
 
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText")) Invoke("ThisText",0.1f);
             if(!IsInvoking("IsText")) Invoke("IsText",0.5f);
             if(!IsInvoking("AText")) Invoke("AText",1f);
@@ -337,8 +358,11 @@ namespace Vuforia
             Tan.SetActive(true);
             
             mansound.Stop();
+            mansoundUS.Stop();
             fansound.Stop();
+            fansoundUS.Stop();
             vansound.Stop();
+            vansoundUS.Stop();
             
             if (dropdownindex.value == 0)
             {
@@ -367,6 +391,8 @@ namespace Vuforia
             Textman.SetActive(false);
             Textman.SetActive(false);
             
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("VanText2")) Invoke("VanText2",0.1f);
             if(!IsInvoking("ColorText")) Invoke("ColorText",0.5f);
             if(!IsInvoking("IsText1")) Invoke("IsText1",1f);
@@ -380,9 +406,13 @@ namespace Vuforia
             Van.SetActive(false);
             Tan.SetActive(false);
             mansound.Stop();
+            mansoundUS.Stop();
             fansound.Stop();
+            fansoundUS.Stop();
             vansound.Stop();
+            vansoundUS.Stop();
             tansound.Stop();
+            tansoundUS.Stop();
 
             
             if (dropdownindex.value == 0)
@@ -412,6 +442,8 @@ namespace Vuforia
             Textman.SetActive(false);
 
             
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if(!IsInvoking("Thetext1")) Invoke("Thetext1",0.1f);
             if(!IsInvoking("Mantext2")) Invoke("Mantext2",0.5f);
             if(!IsInvoking("Istext2")) Invoke("Istext2",1f);

@@ -173,6 +173,12 @@ namespace Vuforia
                 fansound.Stop();
                 vansound.Stop();
                 tansound.Stop();
+                Undersound.Stop();
+                mansoundUS.Stop();
+                fansoundUS.Stop();
+                vansoundUS.Stop();
+                tansoundUS.Stop();
+                UndersoundUS.Stop();
                 Textman.SetActive(false);
                 Thisbutton.SetActive(false);
                 isbutton.SetActive(false);
@@ -219,8 +225,11 @@ namespace Vuforia
             }
 
             fansound.Stop();
+            fansoundUS.Stop();
             vansound.Stop();
+            vansoundUS.Stop();
             tansound.Stop();
+            tansoundUS.Stop();
 
             Thisbutton.SetActive(false);
             isbutton.SetActive(false);
@@ -241,6 +250,8 @@ namespace Vuforia
             Textman.SetActive(false);
 
 
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText")) Invoke("ThisText",0.1f);
             if(!IsInvoking("IsText")) Invoke("IsText",0.5f);
             if(!IsInvoking("AText")) Invoke("AText",1f);
@@ -257,6 +268,7 @@ namespace Vuforia
             Tan.SetActive(false);
 
             mansound.Stop();
+            mansoundUS.Stop();
             
             if (dropdownindex.value == 0)
             {
@@ -268,7 +280,9 @@ namespace Vuforia
             }
             
             vansound.Stop();
+            vansoundUS.Stop();
             tansound.Stop();
+            tansoundUS.Stop();
             Thisbutton.SetActive(false);
             isbutton.SetActive(false);
             abutton.SetActive(false);
@@ -287,6 +301,8 @@ namespace Vuforia
             Textman.SetActive(false);
             Textman.SetActive(false);
 
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText")) Invoke("ThisText",0.1f);
             if(!IsInvoking("IsText")) Invoke("IsText",0.5f);
             if(!IsInvoking("AText")) Invoke("AText",1f);
@@ -305,7 +321,9 @@ namespace Vuforia
             Tan.SetActive(false);
             
             mansound.Stop();
+            mansoundUS.Stop();
             fansound.Stop();
+            fansoundUS.Stop();
             
             if (dropdownindex.value == 0)
             {
@@ -318,6 +336,7 @@ namespace Vuforia
 
 
             tansound.Stop();
+            tansoundUS.Stop();
 
             Thisbutton.SetActive(false);
             isbutton.SetActive(false);
@@ -337,6 +356,8 @@ namespace Vuforia
             Textman.SetActive(false);
             Textman.SetActive(false);
 
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("ThisText")) Invoke("ThisText",0.1f);
             if(!IsInvoking("IsText")) Invoke("IsText",0.5f);
             if(!IsInvoking("AText")) Invoke("AText",1f);
@@ -351,8 +372,11 @@ namespace Vuforia
             Van.SetActive(false);
             Tan.SetActive(true);
             mansound.Stop();
+            mansoundUS.Stop();
             fansound.Stop();
+            fansoundUS.Stop();
             vansound.Stop();
+            vansoundUS.Stop();
             
             
             if (dropdownindex.value == 0)
@@ -383,6 +407,8 @@ namespace Vuforia
             Textman.SetActive(false);
             Textman.SetActive(false);
             
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if (!IsInvoking("VanText2")) Invoke("VanText2",0.1f);
             if(!IsInvoking("ColorText")) Invoke("ColorText",0.5f);
             if(!IsInvoking("IsText1")) Invoke("IsText1",1f);
@@ -398,9 +424,13 @@ namespace Vuforia
             Tan.SetActive(false);
 
             mansound.Stop();
+            mansoundUS.Stop();
             fansound.Stop();
+            fansoundUS.Stop();
             vansound.Stop();
+            vansoundUS.Stop();
             tansound.Stop();
+            tansoundUS.Stop();
             
             if (dropdownindex.value == 0)
             {
@@ -429,6 +459,8 @@ namespace Vuforia
             Fan1text.SetActive(false);
             Textman.SetActive(false);
 
+            // words still pending from the object before are dropped
+            CancelInvoke();
             if(!IsInvoking("Thetext1")) Invoke("Thetext1",0.1f);
             if(!IsInvoking("Mantext2")) Invoke("Mantext2",0.5f);
             if(!IsInvoking("Istext2")) Invoke("Istext2",1f);
