@@ -275,20 +275,20 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
             canvas.transform.Find("MSG").gameObject.SetActive(false);
 
             GroupObj.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
-            GroupObj.transform.eulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
+            GroupObj.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
 
 
 
 
 
 
-            obj1.transform.eulerAngles = new Vector3(obj1RotationX, obj1RotationY, obj1RotationZ);
+            obj1.transform.localEulerAngles = new Vector3(obj1RotationX, obj1RotationY, obj1RotationZ);
 
-            obj2.transform.eulerAngles = new Vector3(obj2RotationX, obj2RotationY, obj2RotationZ);
+            obj2.transform.localEulerAngles = new Vector3(obj2RotationX, obj2RotationY, obj2RotationZ);
 
-            obj3.transform.eulerAngles = new Vector3(obj3RotationX, obj3RotationY, obj3RotationZ);
+            obj3.transform.localEulerAngles = new Vector3(obj3RotationX, obj3RotationY, obj3RotationZ);
 
-            obj4.transform.eulerAngles = new Vector3(obj4RotationX, obj4RotationY, obj4RotationZ);
+            obj4.transform.localEulerAngles = new Vector3(obj4RotationX, obj4RotationY, obj4RotationZ);
             GroupObj.transform.localPosition = new Vector3(ObjectPosition.x, ObjectPosition.y, ObjectPosition.z);
 
 
@@ -342,10 +342,10 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
                 }
 
 
-                GroupObj.transform.localPosition = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2, Screen.height / 4, Camera.main.nearClipPlane + 25));
+                GroupObj.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2, Screen.height / 4, Camera.main.nearClipPlane + 25));
 
 
-                GroupObj.transform.LookAt(Camera.current.transform.position, Camera.current.transform.up);
+                GroupObj.transform.LookAt(Camera.main.transform.position, Camera.main.transform.up);
 
                 gotpos = false;
             }
@@ -672,7 +672,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
 
                 }
 
-                mGUIbutton = false;
+                mGUIbutton1 = false;
                 mObj1button = false;
                 mObj2button = false;
 

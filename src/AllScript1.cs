@@ -221,6 +221,10 @@ public class AllScript1 : MonoBehaviour, ITrackableEventHandler
         obj4RotationX=obj4.transform.localEulerAngles.x;
         obj4RotationY=obj4.transform.localEulerAngles.y;
         obj4RotationZ=obj4.transform.localEulerAngles.z;
+
+        obj5RotationX=obj5.transform.localEulerAngles.x;
+        obj5RotationY=obj5.transform.localEulerAngles.y;
+        obj5RotationZ=obj5.transform.localEulerAngles.z;
 	}
 
 // Update is called once per frame
@@ -301,13 +305,13 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 			gotpos=true;
 			GroupObj.SetActive(true);
 			GroupObj.transform.localScale= new Vector3 (Objscale.x,Objscale.y,Objscale.z);
-   	      	GroupObj.transform.eulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
+   	      	GroupObj.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
 			
-			obj1.transform.eulerAngles = new Vector3(obj1RotationX, obj1RotationY, obj1RotationZ);
-			obj2.transform.eulerAngles = new Vector3(obj2RotationX, obj2RotationY, obj2RotationZ);
-			obj3.transform.eulerAngles = new Vector3(obj3RotationX, obj3RotationY, obj3RotationZ);
-			obj4.transform.eulerAngles = new Vector3(obj4RotationX, obj4RotationY, obj4RotationZ);
-			obj5.transform.eulerAngles = new Vector3(obj5RotationX, obj5RotationY, obj5RotationZ);
+			obj1.transform.localEulerAngles = new Vector3(obj1RotationX, obj1RotationY, obj1RotationZ);
+			obj2.transform.localEulerAngles = new Vector3(obj2RotationX, obj2RotationY, obj2RotationZ);
+			obj3.transform.localEulerAngles = new Vector3(obj3RotationX, obj3RotationY, obj3RotationZ);
+			obj4.transform.localEulerAngles = new Vector3(obj4RotationX, obj4RotationY, obj4RotationZ);
+			obj5.transform.localEulerAngles = new Vector3(obj5RotationX, obj5RotationY, obj5RotationZ);
 
 			
 			GroupObj.transform.localPosition =new Vector3(ObjectPosition.x,ObjectPosition.y,ObjectPosition.z);
@@ -340,9 +344,9 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 
 
 				obj4.transform.eulerAngles = new Vector3(0,90,-90);
-        		GroupObj.transform.localPosition = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width/2, Screen.height/4,Camera.main.nearClipPlane+25));
+        		GroupObj.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width/2, Screen.height/4,Camera.main.nearClipPlane+25));
 
-	      		GroupObj.transform.LookAt(Camera.current.transform.position,Camera.current.transform.up);
+	      		GroupObj.transform.LookAt(Camera.main.transform.position,Camera.main.transform.up);
             }
 
             else
@@ -672,7 +676,7 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 				
 
 				
-				mGUIbutton = false;
+				mGUIbutton1 = false;
 				mObj1button=false;
 				mObj2button=false;
 			}

@@ -263,9 +263,7 @@ using Vuforia;
     public Vector3 ObjectPosition;
 
     /// <summary>
-    /// Local Euler angles of Obj1 at Start. On find they are written back through eulerAngles,
-    /// which is world space, so the result matches the start pose only while the parent has no
-    /// rotation of its own.
+    /// Local Euler angles of Obj1 at Start, written back through localEulerAngles on find.
     /// </summary>
     public float ObjectRotationX;
     public float ObjectRotationY;
@@ -460,7 +458,7 @@ using Vuforia;
 
 
                 // Undoes the LookAt applied in the lost branch.
-                Obj1.transform.eulerAngles = new Vector3(ObjectRotationX,
+                Obj1.transform.localEulerAngles = new Vector3(ObjectRotationX,
                                                      ObjectRotationY,
                                                      ObjectRotationZ);
 
@@ -481,7 +479,7 @@ using Vuforia;
 
 
                     // Reapplies the rotation read in Start, undoing the zeroing done on loss.
-                    child.transform.eulerAngles = new Vector3(childrotx, childroty, childrotz);
+                    child.transform.localEulerAngles = new Vector3(childrotx, childroty, childrotz);
 
                 }
 
@@ -522,15 +520,15 @@ using Vuforia;
                     mGUIbutton1 = false;
                     // Places the model at the horizontal centre, a quarter of the way up the
                     // screen, 25 units past the near plane. On a 1080 by 1920 screen that is
-                    // screen point (540, 480), converted to a world point and then written as a
-                    // local position.
-                    Obj1.transform.localPosition = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2,
+                    // screen point (540, 480), converted to a world point and written as the
+                    // world position.
+                    Obj1.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2,
                                                                                        Screen.height / 4,
                                                                                        Camera.main.nearClipPlane + 25f)); //added for replace on marker and marker less :)
 
                     // Turns the model to face the camera, using the camera's up so it stays
                     // upright on screen.
-                    Obj1.transform.LookAt(Camera.current.transform.position, Camera.current.transform.up);  //added for replace on marker and marker less :)
+                    Obj1.transform.LookAt(Camera.main.transform.position, Camera.main.transform.up);  //added for replace on marker and marker less :)
                 }
                 else
                 {
@@ -553,6 +551,7 @@ using Vuforia;
             wordsound2.Stop();
             wordsound3.Stop();
             wordsound4.Stop();
+            wordsound5.Stop();
 
             allobj1soundUS.Stop();
 
@@ -560,6 +559,7 @@ using Vuforia;
             wordsound2US.Stop();
             wordsound3US.Stop();
             wordsound4US.Stop();
+            wordsound5US.Stop();
 
 
             allobj1soundTelugu.Stop();
@@ -767,6 +767,7 @@ using Vuforia;
                     wordsound2.Stop();
                     wordsound3.Stop();
                     wordsound4.Stop();
+                    wordsound5.Stop();
 
                      allobj1soundUS.Stop();
 
@@ -774,6 +775,7 @@ using Vuforia;
                     wordsound2US.Stop();
                     wordsound3US.Stop();
                     wordsound4US.Stop();
+                    wordsound5US.Stop();
 
 
                     allobj1soundTelugu.Stop();
@@ -802,6 +804,7 @@ using Vuforia;
                         wordsound2.Stop();
                         wordsound3.Stop();
                         wordsound4.Stop();
+                        wordsound5.Stop();
 
                          allobj1soundUS.Stop();
 
@@ -809,6 +812,7 @@ using Vuforia;
                         wordsound2US.Stop();
                         wordsound3US.Stop();
                         wordsound4US.Stop();
+                        wordsound5US.Stop();
 
 
                         allobj1soundTelugu.Stop();
@@ -835,6 +839,7 @@ using Vuforia;
                         wordsound2.Stop();
                         wordsound3.Stop();
                         wordsound4.Stop();
+                        wordsound5.Stop();
 
                          allobj1soundUS.Stop();
 
@@ -842,6 +847,7 @@ using Vuforia;
                         wordsound2US.Stop();
                         wordsound3US.Stop();
                         wordsound4US.Stop();
+                        wordsound5US.Stop();
 
 
                         allobj1soundTelugu.Stop();
@@ -869,6 +875,7 @@ using Vuforia;
                         wordsound2.Stop();
                         wordsound3.Stop();
                         wordsound4.Stop();
+                        wordsound5.Stop();
 
                          allobj1soundUS.Stop();
 
@@ -876,6 +883,7 @@ using Vuforia;
                         wordsound2US.Stop();
                         wordsound3US.Stop();
                         wordsound4US.Stop();
+                        wordsound5US.Stop();
 
 
                         allobj1soundTelugu.Stop();
@@ -903,6 +911,7 @@ using Vuforia;
                         wordsound2.Stop();
                         wordsound3.Stop();
                         wordsound4.Stop();
+                        wordsound5.Stop();
 
                          allobj1soundUS.Stop();
 
@@ -910,6 +919,7 @@ using Vuforia;
                         wordsound2US.Stop();
                         wordsound3US.Stop();
                         wordsound4US.Stop();
+                        wordsound5US.Stop();
 
 
                         allobj1soundTelugu.Stop();
@@ -974,7 +984,7 @@ using Vuforia;
                          Invoke("Screenshot", 0.5f);
 
                   
-                     mGUIbutton = false;
+                     mGUIbutton1 = false;
                      mObj1button = false;
                      mObj2button = false;
         }
@@ -1020,6 +1030,7 @@ using Vuforia;
                     wordsound2.Stop();
                     wordsound3.Stop();
                     wordsound4.Stop();
+                    wordsound5.Stop();
 
                      allobj1soundUS.Stop();
 
@@ -1027,6 +1038,7 @@ using Vuforia;
                     wordsound2US.Stop();
                     wordsound3US.Stop();
                     wordsound4US.Stop();
+                    wordsound5US.Stop();
 
 
                     allobj1soundTelugu.Stop();
@@ -1053,6 +1065,7 @@ using Vuforia;
                         wordsound2.Stop();
                         wordsound3.Stop();
                         wordsound4.Stop();
+                        wordsound5.Stop();
 
                          allobj1soundUS.Stop();
 
@@ -1060,6 +1073,7 @@ using Vuforia;
                         wordsound2US.Stop();
                         wordsound3US.Stop();
                         wordsound4US.Stop();
+                        wordsound5US.Stop();
 
 
                         allobj1soundTelugu.Stop();
@@ -1086,6 +1100,7 @@ using Vuforia;
                         wordsound2.Stop();
                         wordsound3.Stop();
                         wordsound4.Stop();
+                        wordsound5.Stop();
 
                          allobj1soundUS.Stop();
 
@@ -1093,6 +1108,7 @@ using Vuforia;
                         wordsound2US.Stop();
                         wordsound3US.Stop();
                         wordsound4US.Stop();
+                        wordsound5US.Stop();
 
 
                         allobj1soundTelugu.Stop();
@@ -1119,6 +1135,7 @@ using Vuforia;
                         wordsound2.Stop();
                         wordsound3.Stop();
                         wordsound4.Stop();
+                        wordsound5.Stop();
 
                          allobj1soundUS.Stop();
 
@@ -1126,6 +1143,7 @@ using Vuforia;
                         wordsound2US.Stop();
                         wordsound3US.Stop();
                         wordsound4US.Stop();
+                        wordsound5US.Stop();
 
 
                         allobj1soundTelugu.Stop();
@@ -1152,6 +1170,7 @@ using Vuforia;
                         wordsound2.Stop();
                         wordsound3.Stop();
                         wordsound4.Stop();
+                        wordsound5.Stop();
 
                          allobj1soundUS.Stop();
 
@@ -1159,6 +1178,7 @@ using Vuforia;
                         wordsound2US.Stop();
                         wordsound3US.Stop();
                         wordsound4US.Stop();
+                        wordsound5US.Stop();
 
 
                         allobj1soundTelugu.Stop();

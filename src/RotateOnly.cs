@@ -89,7 +89,7 @@ public class RotateOnly : MonoBehaviour,ITrackableEventHandler {
 		    newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
 		{
 			mShowGUIButton = true;
-			Object.transform.eulerAngles = new Vector3(ObjectRotationX,ObjectRotationY,ObjectRotationZ);
+			Object.transform.localEulerAngles = new Vector3(ObjectRotationX,ObjectRotationY,ObjectRotationZ);
 			Word.Play();
 		}
 		else

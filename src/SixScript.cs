@@ -408,7 +408,7 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
             // Undoes the lost branch's placement in front of the camera: scale, angles and local
             // position go back to the values captured in Start.
             Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
-            Obj1.transform.eulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
+            Obj1.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
             Obj1.transform.localPosition = new Vector3(ObjectPosition.x, ObjectPosition.y, ObjectPosition.z);
 
 
@@ -416,7 +416,7 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
             // Every child gets the single rotation captured in Start; see the loop there.
             foreach (Transform childObject in Obj1.transform)
             {
-                childObject.transform.eulerAngles = new Vector3(childrotx, childroty, childrotz);
+                childObject.transform.localEulerAngles = new Vector3(childrotx, childroty, childrotz);
             }
         }
         else
@@ -456,12 +456,12 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
                 // Screen point at the horizontal centre and a quarter of the height up from the
                 // bottom, 25 units beyond the near clip plane; Screen.width / 2 is integer
                 // division, so on 1080 by 1920 the point is (540, 480). The result is assigned as
-                // Obj1's local position.
-                Obj1.transform.localPosition = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2, Screen.height / 4, Camera.main.nearClipPlane + 25f));
+                // Obj1's world position.
+                Obj1.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2, Screen.height / 4, Camera.main.nearClipPlane + 25f));
 
-                // Turns Obj1's forward axis toward the position of Camera.current, using that
+                // Turns Obj1's forward axis toward the position of the main camera, using that
                 // camera's up vector as the up hint.
-                Obj1.transform.LookAt(Camera.current.transform.position, Camera.current.transform.up);
+                Obj1.transform.LookAt(Camera.main.transform.position, Camera.main.transform.up);
             }
             else
             {
@@ -826,7 +826,7 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
                 {
                     Invoke("Screenshot", 0.5f);
                 }
-                mGUIbutton = false;
+                mGUIbutton1 = false;
                 mObj1button = false;
                 mObj2button = false;
             }

@@ -335,13 +335,13 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
              // Restores the Start scale, rotation and position. This undoes any keypad scaling and
              // the camera placement done in the lost branch.
              Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
-             Obj1.transform.eulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
+             Obj1.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
              Obj1.transform.localPosition = new Vector3(ObjectPosition.x, ObjectPosition.y, ObjectPosition.z);
              
-            // Gives every child the single rotation saved in Start, set as a world rotation.
+            // Gives every child the single rotation saved in Start, set as its local rotation.
             foreach (Transform child in Obj1.transform)
            {
-               child.transform.eulerAngles = new Vector3(childrotx, childroty,childrotz);
+               child.transform.localEulerAngles = new Vector3(childrotx, childroty,childrotz);
 
             
            }
@@ -387,7 +387,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
             Obj1.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width/2, Screen.height/4,Camera.main.nearClipPlane + 25));
             // Points Obj1's forward axis at the camera, keeping the camera's up vector as its up
             // direction.
-            Obj1.transform.LookAt(Camera.current.transform.position, Camera.current.transform.up); 
+            Obj1.transform.LookAt(Camera.main.transform.position, Camera.main.transform.up); 
            }
            else
            {
@@ -718,7 +718,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
             {
                 if (!IsInvoking("Screenshot"))
                     Invoke("Screenshot", 0.5f);
-                mGUIbutton = false;
+                mGUIbutton1 = false;
                 mObj1button = false;
                 mObj2button = false;
             }
@@ -862,7 +862,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
             {
                 if (!IsInvoking("Screenshot"))
                     Invoke("Screenshot", 0.5f);
-                mGUIbutton = false;
+                mGUIbutton1 = false;
                 mObj1button = false;
                 mObj2button = false;
             }

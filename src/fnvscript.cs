@@ -231,7 +231,7 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
 
             //Work
             Object.transform.localScale = new Vector3(ObjectScale.x, ObjectScale.y, ObjectScale.z);
-            Object.transform.eulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
+            Object.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
             Object.transform.localPosition = new Vector3(ObjectPosition.x, ObjectPosition.y, ObjectPosition.z);
 
             //To stop increasing and reducing scale for other objects
@@ -262,8 +262,8 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
                 mShowGUIButton = true;
                 mShowGUIButton1 = false;
 
-                Object.transform.localPosition = Camera.main.ScreenToWorldPoint(new Vector3((Screen.width / 2), (Screen.height / 2), (Camera.main.nearClipPlane + 20)));
-                Object.transform.LookAt(Camera.current.transform.position, Camera.current.transform.up);
+                Object.transform.position = Camera.main.ScreenToWorldPoint(new Vector3((Screen.width / 2), (Screen.height / 2), (Camera.main.nearClipPlane + 20)));
+                Object.transform.LookAt(Camera.main.transform.position, Camera.main.transform.up);
               
             }
             else {
@@ -404,7 +404,7 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
                 {
                     Invoke("Screenshot", (0.5f));
                 }
-                mShowGUIButton = false;
+                mShowGUIButton1 = false;
             }
 
             if (Shot_Taken)

@@ -395,14 +395,14 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 			// the floating placement made by an earlier loss.
 			Obj1.SetActive (true);
 			Obj1.transform.localScale = new Vector3(Objscale.x,Objscale.y,Objscale.z);
-			Obj1.transform.eulerAngles = new Vector3(ObjectRotationX,ObjectRotationY,ObjectRotationZ);
+			Obj1.transform.localEulerAngles = new Vector3(ObjectRotationX,ObjectRotationY,ObjectRotationZ);
 			Obj1.transform.localPosition = new Vector3(ObjectPosition.x,ObjectPosition.y,ObjectPosition.z);
 			// Gives every child the angles read from the last child in Start, replacing the zeroed
 			// rotation set on loss.
 			foreach(Transform child in Obj1.transform) 
 			{
 				
-				child.transform.eulerAngles =new Vector3(childrotx,childroty,childrotz);
+				child.transform.localEulerAngles =new Vector3(childrotx,childroty,childrotz);
 				
 			}
 
@@ -438,9 +438,9 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 				// x 1920 that is pixel (540, about 548.6).
 				Obj1.transform.position = Camera.main.ScreenToWorldPoint( new Vector3 (Screen.width / 2, Screen.height / 3.5f, (Camera.main.nearClipPlane + 25)));
 
-				// Turns the model toward the current camera, using that camera's up vector as the
+				// Turns the model toward the main camera, using that camera's up vector as the
 				// model's up.
-				Obj1.transform.LookAt(Camera.current.transform.position, Camera.current.transform.up);
+				Obj1.transform.LookAt(Camera.main.transform.position, Camera.main.transform.up);
 			}
 			else {
 				mGUIbutton1 = false;
@@ -821,7 +821,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 					Invoke("Screenshot", 0.5f);
 
 				}
-				mGUIbutton = false;
+				mGUIbutton1 = false;
 				mObj1button = false;
 				mObj2button = false;
 

@@ -35,23 +35,36 @@ public class CardTests
     }
 
     [Theory]
-    [InlineData("fourScript", "cat")]
-    [InlineData("ThreeScript", "lad")]
-    [InlineData("FiveScript", "rag")]
-    [InlineData("SixScript", "bagflag")]
-    [InlineData("AllScript", "eall")]
-    [InlineData("AllScript1", "eall")]
-    [InlineData("TwoScript", "be")]
-    [InlineData("fnvscript", "Carrot")]
-    public void EachWordCardCountsItsSightingAndKeepsItsButtonsWhenLost(string script, string card)
+    [InlineData("fourScript", "cat", "Obj1")]
+    [InlineData("ThreeScript", "lad", "Obj1")]
+    [InlineData("FiveScript", "rag", "Obj1")]
+    [InlineData("SixScript", "bagflag", "Obj1")]
+    [InlineData("AllScript", "eall", "GroupObj")]
+    [InlineData("AllScript1", "eall", "GroupObj")]
+    [InlineData("TwoScript", "be", null)]
+    [InlineData("fnvscript", "Carrot", "Object")]
+    public void EachWordCardCountsItsSightingAndKeepsItsButtonsWhenLost(string script, string card, string model)
     {
         var s = Scene.New();
         var b = s.Card(script, card);
+        // a card lying turned and off the centre, with a model turned on it
+        b.transform.position = new Vector3(3, 0, 0);
+        b.transform.localEulerAngles = new Vector3(0, 90, 0);
+        var m = model == null ? null : (GameObject)b.GetType().GetField(model).GetValue(b);
+        if (m != null)
+            m.transform.localEulerAngles = new Vector3(10, 20, 0);
         s.Run("found " + card);
         Assert.False(Scene.Shown("Canvas/MSG"));
         Assert.Contains(b.GetType().GetFields(), f => f.Name.StartsWith("Card_") && f.GetValue(b) is 1);
         s.Run("lost " + card);
         Assert.DoesNotContain(b.transform.GetComponentsInChildren<AudioSource>(true), a => a.isPlaying);
+        if (m == null)
+            return;
+        // the model floats at the middle of the screen and comes back to its pose on the card
+        Assert.Equal(0, m.transform.position.x, 3);
+        s.Run("found " + card);
+        Assert.Equal(10, m.transform.localEulerAngles.x, 3);
+        Assert.Equal(20, m.transform.localEulerAngles.y, 3);
     }
 
     [Fact]
@@ -59,7 +72,8 @@ public class CardTests
     {
         var s = Scene.New();
         var all = (AllScript)s.Card("AllScript", "enall", "allscript");
-        s.Card("AllScript1", "enall1", "allscript1");
+        var all1 = (AllScript1)s.Card("AllScript1", "enall1", "allscript1");
+        all1.obj5.transform.localEulerAngles = new Vector3(0, 30, 0);
         s.Run("found enall");
         s.Run("lost enall");
         Assert.NotEqual(0, all.obj1.transform.position.z);
@@ -68,6 +82,10 @@ public class CardTests
         Assert.Equal(new Vector3(0, 0, 0).ToString(), all.obj1.transform.position.ToString());
         s.Run("found enall1");
         Assert.False(all.GroupObj.activeSelf);
+        // every picture of the group comes back to its own pose, the fifth too
+        s.Run("lost enall1");
+        s.Run("found enall1");
+        Assert.Equal(30, all1.obj5.transform.localEulerAngles.y, 3);
     }
 
     [Fact]

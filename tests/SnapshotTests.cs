@@ -30,6 +30,19 @@ public class SnapshotTests
     }
 
     [Fact]
+    public void SnapWhileTrackedHidesTheButtonsAndBringsBackOneSet()
+    {
+        var s = Scene.New();
+        s.Card("fourScript", "van");
+        s.Run("found van");
+        s.Run("press Snap");
+        s.Run("wait 0.6");
+        Assert.Empty(GUI.Drawn);
+        s.Run("wait 0.5");
+        Assert.Single(GUI.Drawn, d => d.texture == "Snap");
+    }
+
+    [Fact]
     public void ASentenceCardsScreenshotLandsInThePictureFolder()
     {
         var s = Scene.New();

@@ -61,7 +61,8 @@ namespace UnityEngine
 
         public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera").Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 
-        public static Camera current => main;
+        // the camera whose render callback is running; no script has one, so there is none
+        public static Camera current => null;
 
         // the camera-space direction through a screen point, with z = 1
         V Direction(Vector3 p)
