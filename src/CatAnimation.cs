@@ -182,8 +182,6 @@ public class CatAnimation : MonoBehaviour
             hattext.GetComponent<Text>().text = string.Empty;
 
 
-            // Each press cancels what is pending and schedules the words anew, so the guards below
-            // always find nothing pending.
             // words still pending from the pose before are dropped
             CancelInvoke();
             if (!IsInvoking("ThisText"))
