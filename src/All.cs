@@ -43,7 +43,7 @@ public class All : MonoBehaviour, ITrackableEventHandler
             mTracker.RegisterTrackableEventHandler(this);
         }
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
     //end of start
 
@@ -56,7 +56,7 @@ public class All : MonoBehaviour, ITrackableEventHandler
         buttonwidth = Screen.width * 0.16f;
         buttonheight = Screen.height * 0.16f;
 
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
 

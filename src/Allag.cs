@@ -59,7 +59,7 @@ public class Allag : MonoBehaviour, ITrackableEventHandler {
 		if (!Directory.Exists(folder))
 			Directory.CreateDirectory(folder);
 			
-		dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+		dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
     }
 
@@ -69,7 +69,7 @@ public class Allag : MonoBehaviour, ITrackableEventHandler {
 		buttonwidth = Screen.width * 0.16f;
 		buttonheight = Screen.height * 0.16f;
 
-		dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+		dropdownvalue = dropdownindex.value;
 		PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
 
@@ -216,7 +216,7 @@ public class Allag : MonoBehaviour, ITrackableEventHandler {
 	
 	private void EnableGUI() {
 		mShowGUIButton = true;
-	    Swap.gameObject.SetActive(true);
+	    Swap.SetActive(true);
 	}
 	
 	private void OnGUI() {

@@ -52,9 +52,9 @@ public class Allan : MonoBehaviour, ITrackableEventHandler
             mTracker.RegisterTrackableEventHandler(this);
         }
 
-        //DropdDown
+        //Dropdown
 
-        dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
 
     }
@@ -70,7 +70,7 @@ public class Allan : MonoBehaviour, ITrackableEventHandler
 
 
         //DropDown
-        dropdownvalue = dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
 
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 

@@ -51,9 +51,9 @@ public class Allap : MonoBehaviour, ITrackableEventHandler
             mTracker.RegisterTrackableEventHandler(this);
         }
 
-        //DropdDown
+        //Dropdown
 
-        dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
 
     }
@@ -69,7 +69,7 @@ public class Allap : MonoBehaviour, ITrackableEventHandler
 
 
         //DropDown
-        dropdownvalue = dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
 
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 

@@ -67,7 +67,7 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
         {
             System.IO.Directory.CreateDirectory(folder);
         }
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
     void Update()
@@ -78,7 +78,7 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
         buttonwidth = Screen.width * 0.16f;
         buttonheight = Screen.height * 0.16f;
 
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
     #region PUBLIC_METHODS
@@ -301,7 +301,7 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
     void EnableGUI()
     {
         mShowGUIButton = true;
-        Swap.gameObject.SetActive(true);
+        Swap.SetActive(true);
     }
 
     #endregion // MONOBEHAVIOUR_METHODS
@@ -312,7 +312,6 @@ public class Allat : MonoBehaviour, ITrackableEventHandler
     {
         if (mShowGUIButton)
         {
-            Color temp = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
         }
     }

@@ -93,13 +93,13 @@ public class CatScript : MonoBehaviour
         
         terrainmat.SetActive(false);
         
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");           //Get the save value.
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");           //Get the save value.
     }
 
     // Update is called once per frame
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;     // real time can get the value of drop down list
+        dropdownvalue = dropdownindex.value;     // real time can get the value of drop down list
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
 

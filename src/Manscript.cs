@@ -72,12 +72,12 @@ public class Manscript : MonoBehaviour
         Istext1.SetActive(false);
         Tantext.SetActive(false);
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
     private void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
 

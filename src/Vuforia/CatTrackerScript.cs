@@ -72,12 +72,12 @@ namespace Vuforia
                 mTrackableBehaviour.RegisterTrackableEventHandler(this);
             }
             
-            dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");           //Get the save value.
+            dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");           //Get the save value.
         }
 
         void Update()
         {
-            dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;     // real time can get the value of drop down list
+            dropdownvalue = dropdownindex.value;     // real time can get the value of drop down list
             PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
         }
 
@@ -98,8 +98,8 @@ namespace Vuforia
                 {
                     Catsound.Play();
                 }
-                GameObject findmsg = GameObject.Find("Canvas");
-                findmsg.transform.Find("MSG").gameObject.SetActive(false);
+                GameObject canvas = GameObject.Find("Canvas");
+                canvas.transform.Find("MSG").gameObject.SetActive(false);
                 
                 if (mTrackableBehaviour.TrackableName == "fatcat")
                 {
@@ -202,8 +202,8 @@ namespace Vuforia
                 Isfat.SetActive(false);
                 Afat.SetActive(false);
 
-                GameObject findmsg1 = GameObject.Find("Canvas");
-                findmsg1.transform.Find("MSG").gameObject.SetActive(true);
+                GameObject canvas = GameObject.Find("Canvas");
+                canvas.transform.Find("MSG").gameObject.SetActive(true);
             }
         }
         

@@ -67,12 +67,12 @@ namespace Vuforia
                 mTrackableBehaviour.RegisterTrackableEventHandler(this);
             }
 
-            dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+            dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
         }
         
         void Update()
         {
-            dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+            dropdownvalue = dropdownindex.value;
             PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
         }
         
@@ -105,8 +105,8 @@ namespace Vuforia
                 
                 Textman.SetActive(true);
                 
-                GameObject msg = GameObject.Find("Canvas");
-                msg.transform.Find("MSG").gameObject.SetActive(false);
+                GameObject canvas = GameObject.Find("Canvas");
+                canvas.transform.Find("MSG").gameObject.SetActive(false);
 
                 if (mTrackableBehaviour.TrackableName == "man")
                 {
@@ -193,8 +193,8 @@ namespace Vuforia
                 Thetext.SetActive(false);
                 Fan1text.SetActive(false);
 
-                GameObject msg = GameObject.Find("Canvas");
-                msg.transform.Find("MSG").gameObject.SetActive(true);
+                GameObject canvas = GameObject.Find("Canvas");
+                canvas.transform.Find("MSG").gameObject.SetActive(true);
 
             }
         }
