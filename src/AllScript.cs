@@ -150,7 +150,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
         {
             Directory.CreateDirectory(folder);
         }
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
 
 
@@ -202,7 +202,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
         spellphoheight = Screen.height * 0.16f;
         buttonwidth = Screen.width * 0.16f;
         buttonheight = Screen.height * 0.16f;
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
 
@@ -221,7 +221,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
             mGUIbutton1 = true;
             mObj1button = true;
             mGUIbutton = false;
-            GroupObj.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+            GroupObj.transform.localScale = Objscale;
             OnTrackingFound();
             counter1();
 
@@ -274,7 +274,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
             canvas = GameObject.Find("Canvas");
             canvas.transform.Find("MSG").gameObject.SetActive(false);
 
-            GroupObj.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+            GroupObj.transform.localScale = Objscale;
             GroupObj.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
 
 
@@ -289,7 +289,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
             obj3.transform.localEulerAngles = new Vector3(obj3RotationX, obj3RotationY, obj3RotationZ);
 
             obj4.transform.localEulerAngles = new Vector3(obj4RotationX, obj4RotationY, obj4RotationZ);
-            GroupObj.transform.localPosition = new Vector3(ObjectPosition.x, ObjectPosition.y, ObjectPosition.z);
+            GroupObj.transform.localPosition = ObjectPosition;
 
 
             obj1.SetActive(true);
@@ -311,7 +311,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
                 {
                     foreach (Transform child in GroupObj.transform)
                     {
-                        child.transform.eulerAngles = Vector3.zero;
+                        child.eulerAngles = Vector3.zero;
 
                     }
 
@@ -323,7 +323,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
                 {
                     foreach (Transform child in GroupObj.transform)
                     {
-                        child.transform.eulerAngles = Vector3.zero;
+                        child.eulerAngles = Vector3.zero;
 
                     }
 
@@ -336,7 +336,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
                 {
                     foreach (Transform child in GroupObj.transform)
                     {
-                        child.transform.eulerAngles = Vector3.zero;
+                        child.eulerAngles = Vector3.zero;
 
                     }
                 }
@@ -449,7 +449,7 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
         Application.CaptureScreenshot(Screen_Shot_File_Name);
 
         GameObject cam = GameObject.Find("camsound");
-        cam.gameObject.GetComponent<AudioSource>().Play();
+        cam.GetComponent<AudioSource>().Play();
         Shot_Taken = true;
 
 
@@ -479,7 +479,6 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
         //======================================================================================GUI 1 (Word Spell)
         if (mGUIbutton)
         {
-            Color backgroundColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (GUI.Button(new Rect(Screen.width - buttonwidth, buttonheight + 10, buttonwidth, buttonheight), Snap))
@@ -661,7 +660,6 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
         //=============================================================================================== GUI 2 (Reverse)
         if (mGUIbutton1)
         {
-            Color backgroundColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (GUI.Button(new Rect(Screen.width - buttonwidth, buttonheight + 10, buttonwidth, buttonheight), Snap))

@@ -188,7 +188,7 @@ public class AllScript1 : MonoBehaviour, ITrackableEventHandler
 		 {
 		 	Directory.CreateDirectory(folder);
 		 }
-		 dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+		 dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 		 originScale = GroupObj.transform.localScale.x;
 		 ObjectScale=GroupObj.transform.localScale;
 		 ObjectPosition=GroupObj.transform.localPosition;
@@ -235,7 +235,7 @@ spellphoheight=Screen.height *0.16f;
 buttonwidth=Screen.width*0.16f;
 buttonheight=Screen.height*0.16f;
 
-dropdownvalue=dropdownindex.GetComponent<Dropdown>().value;
+dropdownvalue=dropdownindex.value;
 PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 
 
@@ -252,7 +252,7 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 			newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
 		{mGUIbutton1=true;
 		mObj1button=true;
-		GroupObj.transform.localScale= new Vector3 (Objscale.x,Objscale.y,Objscale.z);
+		GroupObj.transform.localScale= Objscale;
 
 
 		
@@ -304,7 +304,7 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 			}
 			gotpos=true;
 			GroupObj.SetActive(true);
-			GroupObj.transform.localScale= new Vector3 (Objscale.x,Objscale.y,Objscale.z);
+			GroupObj.transform.localScale= Objscale;
    	      	GroupObj.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
 			
 			obj1.transform.localEulerAngles = new Vector3(obj1RotationX, obj1RotationY, obj1RotationZ);
@@ -314,7 +314,7 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 			obj5.transform.localEulerAngles = new Vector3(obj5RotationX, obj5RotationY, obj5RotationZ);
 
 			
-			GroupObj.transform.localPosition =new Vector3(ObjectPosition.x,ObjectPosition.y,ObjectPosition.z);
+			GroupObj.transform.localPosition =ObjectPosition;
 			
 			obj1.SetActive(true);
 			obj2.SetActive(false);
@@ -432,7 +432,7 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 	
 	Application.CaptureScreenshot(Screen_Shot_File_Name);
 	 GameObject camsound=GameObject.Find("camsound");
-	 camsound.gameObject.GetComponent<AudioSource>().Play();
+	 camsound.GetComponent<AudioSource>().Play();
 	 Shot_Taken = true;
 
 	 if (!IsInvoking("EnableGUI"))

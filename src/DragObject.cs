@@ -15,14 +15,14 @@ public class DragObject: MonoBehaviour {
 		foreach (Touch touch in Input.touches) {
 			Ray mRay = Camera.main.ScreenPointToRay(touch.position);
 
-			float rayDistance = 0.0f;
+			float rayDistance;
 			objPlane.Raycast(mRay, out rayDistance);
 			Vector3 planePoint = mRay.GetPoint(rayDistance);
 			
 			// Case 1 - the touch just began -- raycast the object
 			if(touch.phase == TouchPhase.Began)
 			{
-				RaycastHit hitObject = new RaycastHit();
+				RaycastHit hitObject;
 				
 				if(Physics.Raycast(mRay, out hitObject, 1000))
 				{

@@ -308,7 +308,7 @@ using Vuforia;
        
        // GetInt returns 0 when the key was never saved, so a first run starts on the first
        // dropdown option and the default sound set.
-       dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue"); // set dropdown index value display when come back from dropdown scene
+       dropdownindex.value = PlayerPrefs.GetInt("selectedvalue"); // set dropdown index value display when come back from dropdown scene
        originScale = Obj1.transform.localScale.x;
 
         ObjectScale = Obj1.transform.localScale;
@@ -330,9 +330,9 @@ using Vuforia;
         // The loop keeps overwriting the three fields, so only the last child's rotation is kept.
         foreach (Transform child in Obj1.transform)
         {
-            childrotx = child.transform.localEulerAngles.x;
-            childroty = child.transform.localEulerAngles.y;
-            childrotz = child.transform.localEulerAngles.z;
+            childrotx = child.localEulerAngles.x;
+            childroty = child.localEulerAngles.y;
+            childrotz = child.localEulerAngles.z;
         }
 
         }
@@ -351,7 +351,7 @@ using Vuforia;
 
         
         // Read every frame, so a change of accent applies to the next word button press.
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value; //updating dropdown button value
+        dropdownvalue = dropdownindex.value; //updating dropdown button value
 
         // Saved every frame, so Start can restore the choice when the scene loads again.
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue); //updating dropdown button value which user selected 
@@ -388,7 +388,7 @@ using Vuforia;
                                     
                
 
-                Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+                Obj1.transform.localScale = Objscale;
 
                 // The family sound from the default set plays on find whatever the dropdown holds.
                 allobj1sound.Play();
@@ -454,7 +454,7 @@ using Vuforia;
                 gotpos = true;
 
 
-                Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+                Obj1.transform.localScale = Objscale;
 
 
                 // Undoes the LookAt applied in the lost branch.
@@ -465,9 +465,7 @@ using Vuforia;
 
                 // Puts the model back on the card, replacing the camera-space position set on
                 // loss.
-                Obj1.transform.localPosition = new Vector3(ObjectPosition.x,
-                                                           ObjectPosition.y,
-                                                           ObjectPosition.z);
+                Obj1.transform.localPosition = ObjectPosition;
                 // Must come after the tagged loops, which may have just deactivated this same
                 // model.
                 Obj1.SetActive(true);
@@ -479,7 +477,7 @@ using Vuforia;
 
 
                     // Reapplies the rotation read in Start, undoing the zeroing done on loss.
-                    child.transform.localEulerAngles = new Vector3(childrotx, childroty, childrotz);
+                    child.localEulerAngles = new Vector3(childrotx, childroty, childrotz);
 
                 }
 
@@ -508,7 +506,7 @@ using Vuforia;
 
                         // Zeroes the world rotation of each child, so the LookAt below alone
                         // decides how the model faces the camera.
-                        child.transform.eulerAngles = Vector3.zero;
+                        child.eulerAngles = Vector3.zero;
 
 
                     }
@@ -662,7 +660,7 @@ using Vuforia;
      // Plays a shutter sound from the scene object named camsound, which must be active for
      // GameObject.Find to return it.
      GameObject camsound = GameObject.Find("camsound");  
-     camsound.gameObject.GetComponent<AudioSource>().Play();
+     camsound.GetComponent<AudioSource>().Play();
 
       // Tells OnGUI to start polling for the written file.
       Shot_Taken = true;
@@ -695,7 +693,6 @@ using Vuforia;
     {
 
         if (mGUIbutton){
-        Color defaultColor = GUI.backgroundColor;
         // A clear background leaves only each button's texture visible.
         GUI.backgroundColor = Color.clear;
 
@@ -972,7 +969,6 @@ using Vuforia;
 
         // Same buttons as the first block, drawn while the card is tracked.
         if (mGUIbutton1){
-        Color defaultColor = GUI.backgroundColor;
         GUI.backgroundColor = Color.clear;
 
 

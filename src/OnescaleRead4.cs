@@ -37,7 +37,7 @@ public class OnescaleRead4 : MonoBehaviour, ITrackableEventHandler {
 			mShowGUIButton = true;
 			// Restores the size captured in Start, so any keypad resizing is undone each time a
 			// tracked state is reported.
-			Object1.transform.localScale = new Vector3 (Object1Vector.x,Object1Vector.y,Object1Vector.z);
+			Object1.transform.localScale = Object1Vector;
 
 
 		}

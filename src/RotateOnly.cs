@@ -117,7 +117,7 @@ public class RotateOnly : MonoBehaviour,ITrackableEventHandler {
 	void EnableGUI()
 	{
 		mShowGUIButton = true;
-		Swap.gameObject.SetActive(true);
+		Swap.SetActive(true);
 		
 	}	
 	
@@ -126,7 +126,6 @@ public class RotateOnly : MonoBehaviour,ITrackableEventHandler {
 
 		if (mShowGUIButton)
 		{
-			Color cache = GUI.backgroundColor;
 
 			GUI.backgroundColor = Color.clear;
 
@@ -140,7 +139,7 @@ public class RotateOnly : MonoBehaviour,ITrackableEventHandler {
 					Invoke("Screenshot", 0.5f);
 				}
 				mShowGUIButton = false;
-				Swap.gameObject.SetActive(false);
+				Swap.SetActive(false);
 				
 			}
 			

@@ -293,7 +293,7 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
         // Restores the saved accent; GetInt returns 0 for a key never saved, which selects the
         // default accent. It must run in Start, before the first Update overwrites the key with
         // the dropdown's current value.
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
         originScale = Obj1.transform.localScale.x;
         ObjectScale = Obj1.transform.localScale;
@@ -337,7 +337,7 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
 
         // Saved every frame, so whatever the dropdown shows last is what Start reads back on the
         // next run.
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
 
@@ -357,7 +357,7 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
             // from DETECTED to TRACKED raises the card's counter twice.
             mGUIbutton1 = true;
             mObj1button = true;
-            Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+            Obj1.transform.localScale = Objscale;
             // Narration always starts in the default accent here, whatever the dropdown shows.
             allobj1sound.Play();
             OnTrackingFound();
@@ -407,9 +407,9 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
 
             // Undoes the lost branch's placement in front of the camera: scale, angles and local
             // position go back to the values captured in Start.
-            Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+            Obj1.transform.localScale = Objscale;
             Obj1.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
-            Obj1.transform.localPosition = new Vector3(ObjectPosition.x, ObjectPosition.y, ObjectPosition.z);
+            Obj1.transform.localPosition = ObjectPosition;
 
 
 
@@ -574,7 +574,7 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
         // Needs an active GameObject named "camsound" carrying an AudioSource, which plays as the
         // shutter cue.
         GameObject CamSound = GameObject.Find("camsound");
-        CamSound.gameObject.GetComponent<AudioSource>().Play();
+        CamSound.GetComponent<AudioSource>().Play();
         Shot_Taken = true;
         // Brings the first button block back 0.5 s later; the guard stops repeated captures from
         // queueing more than one call.
@@ -601,9 +601,8 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
     {
         if (mGUIbutton)
         {
-            Color color = GUI.backgroundColor;
             // Clear background so only the button textures show.
-            GUI.backgroundColor = Color.clear; ;
+            GUI.backgroundColor = Color.clear;
             #region SCREEN_SHOTSCRIPT
             // Snap button at the right edge, one button height plus 10 px from the top: on 1920 by
             // 1080 it starts at x 1612.8, y 182.8 and measures 307.2 by 172.8.
@@ -815,8 +814,7 @@ public class SixScript : MonoBehaviour, ITrackableEventHandler
         // card is tracked; a change to one block needs the same change in the other.
         if (mGUIbutton1)
         {
-            Color color = GUI.backgroundColor;
-            GUI.backgroundColor = Color.clear; ;
+            GUI.backgroundColor = Color.clear;
             #region SCREEN_SHOTSCRIPT
             // Same snap button and rect as in the first block; pressing it clears mGUIbutton, not
             // mGUIbutton1.

@@ -202,7 +202,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
             
         // PlayerPrefs.GetInt returns 0 when the key has never been written, so the dropdown starts
         // at index 0 on first launch. Update writes the key back every frame after this.
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
         // x component of the starting scale, held separately from the full vectors.
         originScale = Obj1.transform.localScale.x;
         
@@ -224,9 +224,9 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
        foreach (Transform child in Obj1.transform)
        {
            
-           childrotx = child.transform.localEulerAngles.x;
-           childroty = child.transform.localEulerAngles.y;
-           childrotz = child.transform.localEulerAngles.z;
+           childrotx = child.localEulerAngles.x;
+           childroty = child.localEulerAngles.y;
+           childrotz = child.localEulerAngles.z;
 
             
        }
@@ -248,7 +248,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
         buttonheight = Screen.height * 0.16f;
         // The dropdown is polled, not listened to. Saving the index every frame means the choice
         // is already stored when the next Start reads it, with no separate save step.
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
         
     }
@@ -273,7 +273,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
             // is, while the loops below clear the other cards' copies.
             mGUIbutton1 = true;
             mObj1button = true;
-            Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+            Obj1.transform.localScale = Objscale;
             // Default narration always plays on detection, whatever index the dropdown holds.
             allobj1sound.Play();
 
@@ -334,14 +334,14 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
              Obj1.SetActive(true);
              // Restores the Start scale, rotation and position. This undoes any keypad scaling and
              // the camera placement done in the lost branch.
-             Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+             Obj1.transform.localScale = Objscale;
              Obj1.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
-             Obj1.transform.localPosition = new Vector3(ObjectPosition.x, ObjectPosition.y, ObjectPosition.z);
+             Obj1.transform.localPosition = ObjectPosition;
              
             // Gives every child the single rotation saved in Start, set as its local rotation.
             foreach (Transform child in Obj1.transform)
            {
-               child.transform.localEulerAngles = new Vector3(childrotx, childroty,childrotz);
+               child.localEulerAngles = new Vector3(childrotx, childroty,childrotz);
 
             
            }
@@ -377,7 +377,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
            {
                 // Zeroes each child's world rotation, so LookAt below alone decides which way the
                 // model faces.
-                child.transform.eulerAngles = Vector3.zero ;
+                child.eulerAngles = Vector3.zero ;
 
             
            }
@@ -510,7 +510,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
         // Plays the AudioSource on the object named camsound. That object must exist and carry an
         // AudioSource, or this throws before Shot_Taken is set.
         GameObject pho = GameObject.Find("camsound"); 
-        pho.gameObject.GetComponent<AudioSource>().Play(); 
+        pho.GetComponent<AudioSource>().Play(); 
         
         // Marks a file as waiting so OnGUI will move it. EnableGUI runs 0.5 s later, so mGUIbutton
         // stays false for about one second after the tap.
@@ -541,7 +541,6 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
     {
         if (mGUIbutton)
         {
-            Color origColor = GUI.backgroundColor;
             // A clear background leaves only each button's texture visible.
             GUI.backgroundColor = Color.clear;
 
@@ -709,7 +708,6 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
                 // the block above. It is set in the found branch and cleared in the lost branch.
                 if (mGUIbutton1)
         {
-            Color origColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             // Same snapshot flow as above. A pending capture is polled and moved by whichever
@@ -855,7 +853,6 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
         
         if (mGUIbutton1)
         {
-            Color origColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (GUI.Button(new Rect(Screen.width - buttonwidth, buttonheight + 10, buttonwidth, buttonheight), Snap))

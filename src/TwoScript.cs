@@ -77,7 +77,7 @@ public class TwoScript : MonoBehaviour,
             Directory.CreateDirectory(folder);
         }
         
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
       
     }
     void Update()
@@ -86,7 +86,7 @@ public class TwoScript : MonoBehaviour,
         spellphoheight = Screen.height * 0.16f;
         buttonwidth = Screen.width * 0.16f;
         buttonheight = Screen.height * 0.16f;
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
         
 
@@ -114,7 +114,7 @@ public class TwoScript : MonoBehaviour,
             mGUIbutton = true;
             mObj1button = true;
 
-            Obj1.transform.localScale = new Vector3(Objscale.x, Objscale.y, Objscale.z);
+            Obj1.transform.localScale = Objscale;
             allobj1sound.Play();
             OnTrackingFound();
             counter1();
@@ -218,7 +218,7 @@ public class TwoScript : MonoBehaviour,
         Application.CaptureScreenshot(Screen_Shot_File_Name);
 
         GameObject sound_cam = GameObject.Find("camsound");
-        sound_cam.gameObject.GetComponent<AudioSource>().Play();
+        sound_cam.GetComponent<AudioSource>().Play();
 
       
 
@@ -241,7 +241,6 @@ public class TwoScript : MonoBehaviour,
     {
         if (mGUIbutton == true)
         {
-            Color GUIColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
            

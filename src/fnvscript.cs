@@ -179,7 +179,7 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
             Directory.CreateDirectory(folder);
         }
        
-        dropdownindex.GetComponent<Dropdown>().value = (PlayerPrefs.GetInt("selectedvalue"));
+        dropdownindex.value = (PlayerPrefs.GetInt("selectedvalue"));
 
         //For Recall
         originScale = Object.transform.localScale.x;
@@ -201,7 +201,7 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
         buttonheight = Screen.height * 0.16f;
 
 
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
 
@@ -214,7 +214,7 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
 
             mShowGUIButton1 = true;
 
-            Object.transform.localScale = new Vector3(objectscale.x, objectscale.y, objectscale.z);
+            Object.transform.localScale = objectscale;
 
             if (!IsInvoking("vitameth"))
             {
@@ -230,9 +230,9 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
             counter1();
 
             //Work
-            Object.transform.localScale = new Vector3(ObjectScale.x, ObjectScale.y, ObjectScale.z);
+            Object.transform.localScale = ObjectScale;
             Object.transform.localEulerAngles = new Vector3(ObjectRotationX, ObjectRotationY, ObjectRotationZ);
-            Object.transform.localPosition = new Vector3(ObjectPosition.x, ObjectPosition.y, ObjectPosition.z);
+            Object.transform.localPosition = ObjectPosition;
 
             //To stop increasing and reducing scale for other objects
             foreach (GameObject go in fnvscript1)
@@ -306,7 +306,6 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
     void OnGUI() {
         if (mShowGUIButton)
         {
-            Color prevColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
 
@@ -392,7 +391,6 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
 
         if (mShowGUIButton1)
         {
-            Color prevColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
           

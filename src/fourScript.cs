@@ -284,7 +284,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 		}
 		// Restores the accent chosen in an earlier session; GetInt returns 0, the default accent,
 		// when the key was never saved.
-		dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+		dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
 		originScale = Obj1.transform.localScale.x;
 		ObjectScale = Obj1.transform.localScale;
@@ -305,9 +305,9 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 		foreach(Transform child in Obj1.transform) 
 		{
 
-			childrotx=child.transform.localEulerAngles.x;
-			childroty=child.transform.localEulerAngles.y;
-			childrotz=child.transform.localEulerAngles.z;
+			childrotx=child.localEulerAngles.x;
+			childroty=child.localEulerAngles.y;
+			childrotz=child.localEulerAngles.z;
 
 		}
 
@@ -324,7 +324,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 		spellphoheight = Screen.height * 0.16f;
 		buttonwidth = Screen.width * 0.16f;
 		buttonheight = Screen.height * 0.16f;
-		dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+		dropdownvalue = dropdownindex.value;
 		// Written every frame, so the saved accent always matches the dropdown without a separate
 		// change handler.
 		PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
@@ -343,7 +343,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 			mGUIbutton1 = true;
 			mObj1button = true;
 			// Undoes any keypad scaling before the model is shown again.
-			Obj1.transform.localScale = new Vector3(Objscale.x,Objscale.y,Objscale.z);		
+			Obj1.transform.localScale = Objscale;		
 			allobj1sound.Play();
 			OnTrackingFound();
 			// Runs on every transition into a found status, so a card that flickers between lost
@@ -394,15 +394,15 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 			// Activates Obj1 after the loops, then reapplies scale, rotation and position, undoing
 			// the floating placement made by an earlier loss.
 			Obj1.SetActive (true);
-			Obj1.transform.localScale = new Vector3(Objscale.x,Objscale.y,Objscale.z);
+			Obj1.transform.localScale = Objscale;
 			Obj1.transform.localEulerAngles = new Vector3(ObjectRotationX,ObjectRotationY,ObjectRotationZ);
-			Obj1.transform.localPosition = new Vector3(ObjectPosition.x,ObjectPosition.y,ObjectPosition.z);
+			Obj1.transform.localPosition = ObjectPosition;
 			// Gives every child the angles read from the last child in Start, replacing the zeroed
 			// rotation set on loss.
 			foreach(Transform child in Obj1.transform) 
 			{
 				
-				child.transform.localEulerAngles =new Vector3(childrotx,childroty,childrotz);
+				child.localEulerAngles =new Vector3(childrotx,childroty,childrotz);
 				
 			}
 
@@ -430,7 +430,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 				{
 					// Zeroes each child's world rotation; the next found restores the captured
 					// angles.
-					child.transform.eulerAngles = Vector3.zero;
+					child.eulerAngles = Vector3.zero;
 				}  
 
 				// Screen y counts from the bottom, so the model sits horizontally centred, a 3.5th
@@ -550,7 +550,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 		Application.CaptureScreenshot(Screen_Shot_File_Name);
 		// Plays the shutter sound on the object named camsound, which must exist in the scene.
 		GameObject sourceSound = GameObject.Find("camsound");
-		sourceSound.gameObject.GetComponent<AudioSource>().Play();
+		sourceSound.GetComponent<AudioSource>().Play();
 		// Tells OnGUI a file is pending; it stays true until the file has been found and moved.
 		Shot_Taken = true;
 		// Brings the floating controls back half a second after the capture; the IsInvoking check
@@ -581,7 +581,6 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 		{
 
 
-			Color c = GUI.backgroundColor;
 
 			// Makes button backgrounds transparent so only the icon textures show.
 			GUI.backgroundColor = Color.clear;
@@ -805,7 +804,6 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 		{
 
 
-			Color c = GUI.backgroundColor;
 
 			GUI.backgroundColor = Color.clear;
 
