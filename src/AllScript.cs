@@ -232,38 +232,38 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
                 go.GetComponent<fourScript >().Obj1.SetActive(false);
             }
 
-            foreach (GameObject go1 in threescript6)
+            foreach (GameObject go in threescript6)
             {
 
-                go1.GetComponent<ThreeScript >().mGUIbutton = false;
-                go1.GetComponent<ThreeScript >().Obj1.SetActive(false);
+                go.GetComponent<ThreeScript >().mGUIbutton = false;
+                go.GetComponent<ThreeScript >().Obj1.SetActive(false);
             }
 
-            foreach (GameObject go1 in fivescript6)
+            foreach (GameObject go in fivescript6)
             {
 
-                go1.GetComponent<FiveScript >().mGUIbutton = false;
-                go1.GetComponent<FiveScript >().Obj1.SetActive(false);
+                go.GetComponent<FiveScript >().mGUIbutton = false;
+                go.GetComponent<FiveScript >().Obj1.SetActive(false);
             }
 
-            foreach (GameObject go1 in sixscript6)
+            foreach (GameObject go in sixscript6)
             {
 
-                go1.GetComponent<SixScript >().mGUIbutton = false;
-                go1.GetComponent<SixScript >().Obj1.SetActive(false);
+                go.GetComponent<SixScript >().mGUIbutton = false;
+                go.GetComponent<SixScript >().Obj1.SetActive(false);
             }
 
-            foreach (GameObject go1 in allscript)
+            foreach (GameObject go in allscript)
             {
 
-                go1.GetComponent<AllScript >().mGUIbutton = false;
-                go1.GetComponent<AllScript>().GroupObj.SetActive(false);
+                go.GetComponent<AllScript >().mGUIbutton = false;
+                go.GetComponent<AllScript>().GroupObj.SetActive(false);
             }
-            foreach (GameObject go1 in allscript1)
+            foreach (GameObject go in allscript1)
             {
 
-                go1.GetComponent<AllScript1 >().mGUIbutton = false;
-                go1.GetComponent<AllScript1 >().GroupObj.SetActive(false);
+                go.GetComponent<AllScript1 >().mGUIbutton = false;
+                go.GetComponent<AllScript1 >().GroupObj.SetActive(false);
             }
 
             gotpos = true;
@@ -448,8 +448,8 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
                                 + ".png";
         Application.CaptureScreenshot(Screen_Shot_File_Name);
 
-        GameObject cam = GameObject.Find("camsound");
-        cam.GetComponent<AudioSource>().Play();
+        GameObject camsound = GameObject.Find("camsound");
+        camsound.GetComponent<AudioSource>().Play();
         Shot_Taken = true;
 
 
@@ -500,14 +500,14 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
 
             if (Shot_Taken == true)
             {
-                string iossrcpath = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
-                string isosdestpath = folder + Screen_Shot_File_Name;
+                string srcPath = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
+                string destPath = folder + Screen_Shot_File_Name;
 
 
 
-                if (File.Exists(iossrcpath))
+                if (File.Exists(srcPath))
                 {
-                    File.Move(iossrcpath, isosdestpath);
+                    File.Move(srcPath, destPath);
                     Shot_Taken = false;
                 }
 
@@ -678,14 +678,14 @@ public class AllScript : MonoBehaviour, ITrackableEventHandler
 
             if (Shot_Taken == true)
             {
-                string iossrcpath = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
-                string isosdestpath = folder + Screen_Shot_File_Name;
+                string srcPath = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
+                string destPath = folder + Screen_Shot_File_Name;
 
 
 
-                if (File.Exists(iossrcpath))
+                if (File.Exists(srcPath))
                 {
-                    File.Move(iossrcpath, isosdestpath);
+                    File.Move(srcPath, destPath);
                     Shot_Taken = false;
                 }
 

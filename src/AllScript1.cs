@@ -266,41 +266,41 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
         	
         	
 			
-			foreach(GameObject fourscript6 in fourscript6)
+			foreach(GameObject obj in fourscript6)
 			  	{
-						fourscript6.GetComponent<fourScript>().mGUIbutton=false;
-						fourscript6.GetComponent<fourScript>().Obj1.SetActive(false);
+						obj.GetComponent<fourScript>().mGUIbutton=false;
+						obj.GetComponent<fourScript>().Obj1.SetActive(false);
 			}
 
-			foreach(GameObject threescript6 in threescript6)
+			foreach(GameObject obj in threescript6)
 			  	{
-						threescript6.GetComponent<ThreeScript>().mGUIbutton=false;
-						threescript6.GetComponent<ThreeScript>().Obj1.SetActive(false);
+						obj.GetComponent<ThreeScript>().mGUIbutton=false;
+						obj.GetComponent<ThreeScript>().Obj1.SetActive(false);
 			}
 
-			foreach(GameObject fivescript6 in fivescript6)
+			foreach(GameObject obj in fivescript6)
 			  	{
-						fivescript6.GetComponent<FiveScript>().mGUIbutton=false;
-						fivescript6.GetComponent<FiveScript>().Obj1.SetActive(false);
+						obj.GetComponent<FiveScript>().mGUIbutton=false;
+						obj.GetComponent<FiveScript>().Obj1.SetActive(false);
 			}
 
 			
-			foreach(GameObject sixscript6 in sixscript6)
+			foreach(GameObject obj in sixscript6)
 			  	{
-						sixscript6.GetComponent<SixScript>().mGUIbutton=false;
-						sixscript6.GetComponent<SixScript>().Obj1.SetActive(false);
+						obj.GetComponent<SixScript>().mGUIbutton=false;
+						obj.GetComponent<SixScript>().Obj1.SetActive(false);
 			}
 
-			foreach(GameObject allscript in allscript)
+			foreach(GameObject obj in allscript)
 			  	{
-						allscript.GetComponent<AllScript>().mGUIbutton=false;
-						allscript.GetComponent<AllScript>().GroupObj.SetActive(false);
+						obj.GetComponent<AllScript>().mGUIbutton=false;
+						obj.GetComponent<AllScript>().GroupObj.SetActive(false);
 			}
 
-			foreach(GameObject allscript1 in allscript1)
+			foreach(GameObject obj in allscript1)
 			  	{
-						allscript1.GetComponent<AllScript1>().mGUIbutton=false;
-						allscript1.GetComponent<AllScript1>().GroupObj.SetActive(false);
+						obj.GetComponent<AllScript1>().mGUIbutton=false;
+						obj.GetComponent<AllScript1>().GroupObj.SetActive(false);
 			}
 			gotpos=true;
 			GroupObj.SetActive(true);
@@ -481,7 +481,7 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 			
 			string Screen_Shot_File_Path_Name = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
 			
-			string New_Screen_Shot_File_Name = "/mnt/sdcard/DCIM/ABCLearn/"+Screen_Shot_File_Name;
+			string New_Screen_Shot_File_Name = folder + Screen_Shot_File_Name;
 			
 			if (File.Exists(Screen_Shot_File_Path_Name)) {
 				
@@ -689,7 +689,7 @@ PlayerPrefs.SetInt("selectedvalue",dropdownvalue);
 			
 			string Screen_Shot_File_Path_Name = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
 			
-			string New_Screen_Shot_File_Name = "/mnt/sdcard/DCIM/ABCLearn/"+Screen_Shot_File_Name;
+			string New_Screen_Shot_File_Name = folder + Screen_Shot_File_Name;
 			
 			if (File.Exists(Screen_Shot_File_Path_Name)) {
 				

@@ -398,50 +398,50 @@ using Vuforia;
                 counter1();
 
                // Hides the Canvas's MSG child. GameObject.Find locates only active objects, so a
-               // missing or inactive Canvas leaves myinfo1 null and throws here.
-               GameObject myinfo1 = GameObject.Find("Canvas");                  
-            GameObject btn = myinfo1.transform.Find("MSG").gameObject;
-           btn.SetActive(false);        
+               // missing or inactive Canvas leaves canvas null and throws here.
+               GameObject canvas = GameObject.Find("Canvas");                  
+            GameObject msg = canvas.transform.Find("MSG").gameObject;
+           msg.SetActive(false);        
 
 
 
             // Turns off every tagged card's model and first GUI block so only one card shows. If
             // this object carries the fivescript6 tag, its own Obj1 is hidden as well, which is
             // why SetActive(true) follows below.
-            foreach (GameObject yo in fourscript6)
+            foreach (GameObject obj in fourscript6)
                         {
-                            yo.GetComponent<fourScript>().mGUIbutton = false;
-                            yo.GetComponent<fourScript>().Obj1.SetActive(false);
+                            obj.GetComponent<fourScript>().mGUIbutton = false;
+                            obj.GetComponent<fourScript>().Obj1.SetActive(false);
 
                         }
-                        foreach (GameObject yo in threescript6)
+                        foreach (GameObject obj in threescript6)
                         {
-                            yo.GetComponent<ThreeScript>().mGUIbutton = false;
-                            yo.GetComponent<ThreeScript>().Obj1.SetActive(false);
+                            obj.GetComponent<ThreeScript>().mGUIbutton = false;
+                            obj.GetComponent<ThreeScript>().Obj1.SetActive(false);
 
                         }
-                        foreach (GameObject yo in fivescript6)
+                        foreach (GameObject obj in fivescript6)
                         {
-                            yo.GetComponent<FiveScript>().mGUIbutton = false;
-                            yo.GetComponent<FiveScript>().Obj1.SetActive(false);
+                            obj.GetComponent<FiveScript>().mGUIbutton = false;
+                            obj.GetComponent<FiveScript>().Obj1.SetActive(false);
 
                         }
-                        foreach (GameObject yo in sixscript6)
+                        foreach (GameObject obj in sixscript6)
                         {
-                            yo.GetComponent<SixScript>().mGUIbutton = false;
-                            yo.GetComponent<SixScript>().Obj1.SetActive(false);
+                            obj.GetComponent<SixScript>().mGUIbutton = false;
+                            obj.GetComponent<SixScript>().Obj1.SetActive(false);
 
                         }
-                        foreach (GameObject yo in allscript)
+                        foreach (GameObject obj in allscript)
                         {
-                            yo.GetComponent<AllScript>().mGUIbutton = false;
-                            yo.GetComponent<AllScript>().GroupObj.SetActive(false);
+                            obj.GetComponent<AllScript>().mGUIbutton = false;
+                            obj.GetComponent<AllScript>().GroupObj.SetActive(false);
 
                         }
-                        foreach (GameObject yo in allscript1)
+                        foreach (GameObject obj in allscript1)
                         {
-                            yo.GetComponent<AllScript1>().mGUIbutton = false;
-                            yo.GetComponent<AllScript1>().GroupObj.SetActive(false);
+                            obj.GetComponent<AllScript1>().mGUIbutton = false;
+                            obj.GetComponent<AllScript1>().GroupObj.SetActive(false);
 
 
                         }

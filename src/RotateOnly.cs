@@ -146,14 +146,14 @@ public class RotateOnly : MonoBehaviour,ITrackableEventHandler {
 			// Move Screenshot to Phone Gallery.
 			if(Shot_Taken == true)
 			{
-				string SoureFile = System.IO.Path.Combine(Application.persistentDataPath,Screen_Shot_File_Name);
+				string SourceFile = System.IO.Path.Combine(Application.persistentDataPath,Screen_Shot_File_Name);
 				
-				string DestFile = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
+				string DestFile = folder + Screen_Shot_File_Name;
 				// The capture may not exist yet, so this check repeats on later OnGUI calls until
 				// the move succeeds and clears Shot_Taken.
-				if(System.IO.File.Exists(SoureFile))
+				if(System.IO.File.Exists(SourceFile))
 				{
-					System.IO.File.Move(SoureFile,DestFile);
+					System.IO.File.Move(SourceFile,DestFile);
 					Shot_Taken = false;
 				}
 			}

@@ -509,8 +509,8 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
 
         // Plays the AudioSource on the object named camsound. That object must exist and carry an
         // AudioSource, or this throws before Shot_Taken is set.
-        GameObject pho = GameObject.Find("camsound"); 
-        pho.GetComponent<AudioSource>().Play(); 
+        GameObject camsound = GameObject.Find("camsound"); 
+        camsound.GetComponent<AudioSource>().Play(); 
         
         // Marks a file as waiting so OnGUI will move it. EnableGUI runs 0.5 s later, so mGUIbutton
         // stays false for about one second after the tap.
@@ -563,7 +563,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
             {
                 string source = System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
 
-                string destination = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
+                string destination = folder + Screen_Shot_File_Name;
 
                 if (File.Exists(source))
                 {
@@ -725,7 +725,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
             {
                 string source = System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
 
-                string destination = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
+                string destination = folder + Screen_Shot_File_Name;
 
                 if (File.Exists(source))
                 {
@@ -868,7 +868,7 @@ public class ThreeScript : MonoBehaviour, ITrackableEventHandler
             {
                 string source = System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
 
-                string destination = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
+                string destination = folder + Screen_Shot_File_Name;
 
                 if (File.Exists(source))
                 {

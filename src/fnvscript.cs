@@ -322,7 +322,7 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
             {
 
                 string sourceFilename = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
-                string destinationFilename = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
+                string destinationFilename = folder + Screen_Shot_File_Name;
 
                 if (File.Exists(sourceFilename))
                 {
@@ -409,7 +409,7 @@ public class fnvscript : MonoBehaviour, ITrackableEventHandler
             {
 
                 string sourceFilename = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
-                string destinationFilename = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
+                string destinationFilename = folder + Screen_Shot_File_Name;
 
                 if (File.Exists(sourceFilename))
                 {

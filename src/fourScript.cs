@@ -105,8 +105,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 	private bool Shot_Taken = false;      // Flag used to confirm that the screenshot was taken
 	private string Screen_Shot_File_Name;  // A string with the trackable name, time date, and .png file type
 	/// <summary>
-	/// Screenshot destination, created in Start if missing; OnGUI repeats the same literal path
-	/// when moving files, so the two must change together.
+	/// Screenshot destination, created in Start if missing; OnGUI moves each capture into it.
 	/// </summary>
 	string folder;
 	private string savedvalue;
@@ -352,9 +351,9 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 			// Hides the MSG child under the object named Canvas; GameObject.Find and
 			// Transform.Find return null when a name is absent, so both objects must exist for the
 			// next line to work.
-			GameObject canvasMsg = GameObject.Find("Canvas");
-			Transform iText = canvasMsg.transform.Find("MSG");
-			iText.gameObject.SetActive(false);
+			GameObject canvas = GameObject.Find("Canvas");
+			Transform msg = canvas.transform.Find("MSG");
+			msg.gameObject.SetActive(false);
 			// Switches off every tag-listed card's model and floating controls so only one model
 			// is on screen; if this instance is in the list its own Obj1 is hidden here too, which
 			// is why Obj1 is reactivated after the loops.
@@ -363,20 +362,20 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 				obj.GetComponent<fourScript>().mGUIbutton = false;
 				obj.GetComponent<fourScript>().Obj1.SetActive(false);
 			}
-			foreach(GameObject obj3 in threescript6)
+			foreach(GameObject obj in threescript6)
 			{ 
-				obj3.GetComponent<ThreeScript>().mGUIbutton = false;
-				obj3.GetComponent<ThreeScript>().Obj1.SetActive(false);
+				obj.GetComponent<ThreeScript>().mGUIbutton = false;
+				obj.GetComponent<ThreeScript>().Obj1.SetActive(false);
 			}
-			foreach(GameObject obj4 in fivescript6)
+			foreach(GameObject obj in fivescript6)
 			{ 
-				obj4.GetComponent<FiveScript>().mGUIbutton = false;
-				obj4.GetComponent<FiveScript>().Obj1.SetActive(false);
+				obj.GetComponent<FiveScript>().mGUIbutton = false;
+				obj.GetComponent<FiveScript>().Obj1.SetActive(false);
 			}
-			foreach(GameObject obj6 in sixscript6)
+			foreach(GameObject obj in sixscript6)
 			{ 
-				obj6.GetComponent<SixScript>().mGUIbutton = false;
-				obj6.GetComponent<SixScript>().Obj1.SetActive(false);
+				obj.GetComponent<SixScript>().mGUIbutton = false;
+				obj.GetComponent<SixScript>().Obj1.SetActive(false);
 			}
 			foreach(GameObject obj in allscript)
 			{ 
@@ -608,7 +607,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 			if (Shot_Taken == true)
 			{
 				string path_init = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
-				string path_end = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
+				string path_end = folder + Screen_Shot_File_Name;
 				if (File.Exists(path_init))
 				{
 
@@ -829,7 +828,7 @@ public class fourScript : MonoBehaviour, ITrackableEventHandler
 			if (Shot_Taken == true)
 			{
 				string path_init = Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name);
-				string path_end = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
+				string path_end = folder + Screen_Shot_File_Name;
 				if (File.Exists(path_init))
 				{
 

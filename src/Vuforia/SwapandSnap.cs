@@ -54,12 +54,12 @@ public class SwapandSnap : MonoBehaviour {
 		// Move Screenshot to Phone Gallery.
 		if(Shot_Taken == true)
 		{
-			string SoureFile = System.IO.Path.Combine(Application.persistentDataPath,Screen_Shot_File_Name);
+			string SourceFile = System.IO.Path.Combine(Application.persistentDataPath,Screen_Shot_File_Name);
 			
 			string DestFile = "/mnt/sdcard/DCIM/ABCLearn/" + Screen_Shot_File_Name;
-			if(System.IO.File.Exists(SoureFile))
+			if(System.IO.File.Exists(SourceFile))
 			{
-				System.IO.File.Move(SoureFile,DestFile);
+				System.IO.File.Move(SourceFile,DestFile);
 				Shot_Taken = false;
 			}
 		}
