@@ -77,7 +77,7 @@ if(((Input.GetKeyDown(KeyCode.Return)) && dropdownvalue != 0)||GUI.Button(new Re
 
 void Update() {
 
-         dropdownvalue = dropdownindex.GetComponent <Dropdown> ().value;
+         dropdownvalue = dropdownindex.value;
          PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
 
@@ -100,7 +100,7 @@ spellphoheight = Screen.height * 0.16f;
             
             }
 
-            dropdownindex.GetComponent <Dropdown> ().value = PlayerPrefs.GetInt("selectedvalue"); 
+            dropdownindex.value = PlayerPrefs.GetInt("selectedvalue"); 
     }
    
 

@@ -106,7 +106,7 @@ if(((Input.GetKeyDown(KeyCode.Return)) && dropdownvalue != 0)||GUI.Button(new Re
             System.IO.Directory.CreateDirectory(folder);
         }
 
-          dropdownindex.GetComponent <Dropdown> ().value = PlayerPrefs.GetInt("selectedvalue"); 
+          dropdownindex.value = PlayerPrefs.GetInt("selectedvalue"); 
     }
 
 
@@ -118,7 +118,7 @@ spellphoheight = Screen.height * 0.16f;
  buttonwidth= Screen.width * 0.16f;
 buttonheight = Screen.height * 0.16f;
 
-        dropdownvalue = dropdownindex.GetComponent <Dropdown> ().value;
+        dropdownvalue = dropdownindex.value;
          PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
     }

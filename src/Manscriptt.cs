@@ -45,7 +45,6 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
 
         if (mButton)
         {
-            Color Oldcolor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             // Desktop input by Keyboard Key
@@ -65,7 +64,6 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
         
         if (mButton)
         {
-            Color Oldcolor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             // Desktop input by Keyboard Key
@@ -79,7 +77,7 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
 
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
        
         spellphowidth = Screen.width * 0.19f;
@@ -95,7 +93,7 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             this.mTracker.RegisterTrackableEventHandler(this);
         }
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
 
@@ -129,8 +127,8 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             }
 
 
-            GameObject TNICanvas = GameObject.Find("Canvas");
-            TNICanvas.transform.Find("MSG").gameObject.SetActive(false);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
 
 
 
@@ -157,8 +155,8 @@ public class Manscriptt : MonoBehaviour, ITrackableEventHandler
             AllAudioUS.Stop();
             AllAudioTel.Stop();
 
-            GameObject TNICanvas = GameObject.Find("Canvas");
-            TNICanvas.transform.Find("MSG").gameObject.SetActive(true);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
         }
     }
 

@@ -62,7 +62,6 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
     {
         if (mButton == true)
         {
-            Color stdColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight*1.9f, spellphowidth, spellphoheight), secondlang))
             {
@@ -85,7 +84,6 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
 
         if (mButton == true)
         {
-            Color stdColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
             {
@@ -112,7 +110,7 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
         }
        
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
     }
     void Update()
@@ -128,7 +126,7 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
 
         //Audio
 
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
     /// <summary>
@@ -172,10 +170,10 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             }
 
             // Find Game Object
-            GameObject Go_Hello = GameObject.Find("Canvas");
+            GameObject canvas = GameObject.Find("Canvas");
 
             // Set Active State
-            Go_Hello.transform.Find("MSG").gameObject.SetActive(false);
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
         }
         else
         {
@@ -206,10 +204,10 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
             Obj41AudioUS.Stop();
             AllAudioUS.Stop();
             AllAudioTel.Stop();
-            GameObject Go_Hello = GameObject.Find("Canvas");
+            GameObject canvas = GameObject.Find("Canvas");
 
             // Set Active State
-            Go_Hello.transform.Find("MSG").gameObject.SetActive(true);
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
         }
     }
 
@@ -456,7 +454,7 @@ public class Satscriptt : MonoBehaviour, ITrackableEventHandler
     void EnableGUI()
     {
         mShowGUIButton = true;
-        Swap.gameObject.SetActive(true);
+        Swap.SetActive(true);
         // the picture moves from the app's folder into the picture folder made in Start
         System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }

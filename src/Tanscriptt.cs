@@ -52,7 +52,6 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
     {
         if (mButton == true)
         {
-            Color stdColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight*1.9f, spellphowidth, spellphoheight), secondlang))
             {
@@ -74,7 +73,6 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
 
         if (mButton == true)
         {
-            Color stdColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, Screen.height - spellphoheight * 3f, spellphowidth, spellphoheight), locallang))
             {
@@ -86,7 +84,7 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
 
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
 
@@ -102,7 +100,7 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
 			mTracker.RegisterTrackableEventHandler(this);
 		}
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
 
 
@@ -145,10 +143,10 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
             }
 
             // Find Game Object
-            GameObject Go_Hello = GameObject.Find("Canvas");
+            GameObject canvas = GameObject.Find("Canvas");
 
             // Set Active State
-            Go_Hello.transform.Find("MSG").gameObject.SetActive(false);
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
         }
 		else
 		{
@@ -177,10 +175,10 @@ public class Tanscriptt : MonoBehaviour, ITrackableEventHandler
             Obj4AudioUS.Stop();
             AllAudioUS.Stop();
             AllAudioTel.Stop();
-            GameObject Go_Hello = GameObject.Find("Canvas");
+            GameObject canvas = GameObject.Find("Canvas");
 
             // Set Active State
-            Go_Hello.transform.Find("MSG").gameObject.SetActive(true);
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
         }
 	}
 

@@ -59,7 +59,6 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
 
          if (mButton == true)
          {
-             Color oldColor = GUI.backgroundColor;
              // A clear background leaves only the button texture visible.
              GUI.backgroundColor = Color.clear;
 
@@ -89,7 +88,6 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
 
          if (mButton == true)
          {
-             Color oldColor = GUI.backgroundColor;
              GUI.backgroundColor = Color.clear;
 
 
@@ -111,7 +109,7 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
     void Update () {
             // Read every frame so OnGUI sees the current choice, and saved every frame so the last
             // choice is stored without a separate save step.
-            dropdownvalue = dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value;
+            dropdownvalue = dropdownindex.value;
 
             PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
@@ -135,7 +133,7 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
 
  // PlayerPrefs.GetInt returns 0 when the key was never saved, so a first run starts on index 0.
  // This runs before the first Update, which then saves the restored value back.
- dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+ dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
         }
 
@@ -174,8 +172,8 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
             }
             // GameObject.Find returns only active objects, so an active object named exactly
             // "Canvas" must exist, with a direct child named "MSG".
-            GameObject imagetarget = GameObject.Find("Canvas");
-            imagetarget.transform.Find("MSG").gameObject.SetActive(false);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
         }
             else
             {
@@ -197,8 +195,8 @@ public class Vanscriptt : MonoBehaviour, Vuforia.ITrackableEventHandler
             Obj4AudioUS.Stop();
             AllAudioUS.Stop();
             AllAudioTel.Stop();
-            GameObject imagetarget = GameObject.Find("Canvas");
-            imagetarget.transform.Find("MSG").gameObject.SetActive(true);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
 
         }
         }

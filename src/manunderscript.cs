@@ -76,7 +76,6 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
     {
         if (mButton == true)
         {
-            Color oldColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
 
@@ -109,7 +108,6 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
         if (mButton == true)
         {
-            Color oldColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
 
@@ -146,7 +144,7 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
 
         // GetInt returns 0 for a key never saved, so a first run starts on index 0. This runs
         // before the first Update, which then saves the restored value back.
-        dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
     }
 
@@ -160,7 +158,7 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
         buttonwidth = Screen.width * 0.16f;
         buttonheight = Screen.height * 0.16f;
 
-        dropdownvalue = dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
 
 
         // Writing every frame keeps the stored value equal to the dropdown without a separate
@@ -205,8 +203,8 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
             }
             // GameObject.Find returns only active objects, so an active "Canvas" with a direct
             // child named "MSG" must exist.
-            GameObject imagetarget = GameObject.Find("Canvas");
-            imagetarget.transform.Find("MSG").gameObject.SetActive(false);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
 
 
         }
@@ -237,8 +235,8 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
             AllAudioUS.Stop();
             AllAudioTel.Stop();
 
-            GameObject imagetarget = GameObject.Find("Canvas");
-            imagetarget.transform.Find("MSG").gameObject.SetActive(true);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
         }
     }
 
@@ -528,7 +526,7 @@ public class manunderscript : MonoBehaviour, Vuforia.ITrackableEventHandler
     void EnableGUI()
     {
         mShowGUIButton = true;
-        Swap.gameObject.SetActive(true);
+        Swap.SetActive(true);
         // the picture moves from the app's folder into the picture folder made in Start
         System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }
