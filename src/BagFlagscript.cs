@@ -88,7 +88,7 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
 		if (!System.IO.Directory.Exists(folder))
 			System.IO.Directory.CreateDirectory(folder);
 		
-		dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+		dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
     }
 
@@ -98,7 +98,7 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
 		buttonwidth = Screen.width * 0.16f;
 		buttonheight = Screen.height * 0.16f;
 
-		dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+		dropdownvalue = dropdownindex.value;
 		PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
     }
 
@@ -319,7 +319,7 @@ public class BagFlagscript : MonoBehaviour, ITrackableEventHandler {
 	
 	private void EnableGUI() {
 		mShowGUIButton = true;
-	    Swap.gameObject.SetActive(true);
+	    Swap.SetActive(true);
 	    // the picture moves from the app's folder into the picture folder made in Start
 	    System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
 	}

@@ -39,7 +39,6 @@ public class Capscript : MonoBehaviour, ITrackableEventHandler
     {
         if (mButton)
         {
-            Color temp = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect((Screen.width - spellphowidth), (Screen.height - spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
@@ -57,7 +56,6 @@ public class Capscript : MonoBehaviour, ITrackableEventHandler
 
         if (mButton)
         {
-            Color temp = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect((Screen.width - spellphowidth), (Screen.height - spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
@@ -69,7 +67,7 @@ public class Capscript : MonoBehaviour, ITrackableEventHandler
     }
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
         spellphowidth = Screen.width * 0.19f;
@@ -85,7 +83,7 @@ public class Capscript : MonoBehaviour, ITrackableEventHandler
         {
             mTracker.RegisterTrackableEventHandler(this);
         }
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
     public void OnTrackableStateChanged(

@@ -43,7 +43,6 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
     {
         if (mButton == true)
         {
-            Color tmpColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 1.9f)), (spellphowidth), (spellphoheight)), secondlang))
             {
@@ -63,7 +62,6 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
 
         if (mButton == true)
         {
-            Color tmpColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 3)), (spellphowidth), (spellphoheight)), locallang))
             {
@@ -77,7 +75,7 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
     // Update is called once per frame
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
         spellphowidth = Screen.width * 0.19f;
@@ -94,7 +92,7 @@ public class DadLadscript : MonoBehaviour, ITrackableEventHandler
         }
 
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
     public void OnTrackableStateChanged(

@@ -42,7 +42,6 @@ public class Dadgiftscript : MonoBehaviour,
     {
         if (mButton == true)
         {
-            Color tmpColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 1.9f)), (spellphowidth), (spellphoheight)), secondlang))
             {
@@ -62,7 +61,6 @@ public class Dadgiftscript : MonoBehaviour,
 
         if (mButton == true)
         {
-            Color tmpColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(Screen.width - spellphowidth, (Screen.height - (spellphoheight * 3)), (spellphowidth), (spellphoheight)), locallang))
             {
@@ -76,7 +74,7 @@ public class Dadgiftscript : MonoBehaviour,
     // Update is called once per frame
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
         spellphowidth = Screen.width * 0.19f;
@@ -93,7 +91,7 @@ public class Dadgiftscript : MonoBehaviour,
         }
 
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
     public void OnTrackableStateChanged(

@@ -91,7 +91,7 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
         }
 
         //selecteddropdown value is stored
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
      
     }
 
@@ -103,7 +103,7 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
         buttonheight = Screen.height * 0.16f;
        
         //Canvas Button - set comment to 2nd language is english
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
      
@@ -133,8 +133,8 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
                 AllAudioUS.Play();
             else
                 AllAudio.Play();
-            GameObject explodeObj = GameObject.Find("Canvas");
-            explodeObj.transform.Find("MSG").gameObject.SetActive(false);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
 
 
         }
@@ -157,8 +157,8 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
             Obj4AudioUS.Stop();
             AllAudioUS.Stop();
             AllAudioTel.Stop();
-            GameObject explodeObj = GameObject.Find("Canvas");
-            explodeObj.transform.Find("MSG").gameObject.SetActive(true);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
 
 
         }
@@ -336,7 +336,7 @@ public class Flagscript : MonoBehaviour, ITrackableEventHandler
     private void EnableGUI()
     {
         mShowGUIButton = true;
-        Swap.gameObject.SetActive(true);
+        Swap.SetActive(true);
         // the picture moves from the app's folder into the picture folder made in Start
         System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }

@@ -90,7 +90,7 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
         }
 
         //selecteddropdown value is stored
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
      
     }
 
@@ -103,7 +103,7 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
        
 
         //Canvas Button - set comment to 2nd language is english
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
         
 
@@ -133,8 +133,8 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
                 AllAudioUS.Play();
             else
                 AllAudio.Play();
-            GameObject explodeObj = GameObject.Find("Canvas");
-            explodeObj.transform.Find("MSG").gameObject.SetActive(false);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
 
 
         }
@@ -160,8 +160,8 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
             Obj4AudioUS.Stop();
             AllAudioUS.Stop();
             AllAudioTel.Stop();
-            GameObject explodeObj = GameObject.Find("Canvas");
-            explodeObj.transform.Find("MSG").gameObject.SetActive(true);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
 
 
         }
@@ -363,7 +363,7 @@ public class JagRagscript : MonoBehaviour, ITrackableEventHandler
     private void EnableGUI()
     {
         mShowGUIButton = true;
-        Swap.gameObject.SetActive(true);
+        Swap.SetActive(true);
         // the picture moves from the app's folder into the picture folder made in Start
         System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }

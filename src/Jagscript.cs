@@ -65,7 +65,6 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
     {
         if (mButton)
         {
-            Color guiColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue == 0) || GUI.Button(new Rect(
@@ -90,7 +89,6 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
         //LOCAL 
         if (mButton)
         {
-            Color guiColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if ((Input.GetKeyDown(KeyCode.Return) && dropdownvalue != 0) || GUI.Button(new Rect(
@@ -126,9 +124,9 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
             Directory.CreateDirectory(folder);
         }
 
-        //DropdDown
+        //Dropdown
 
-        dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
 
     }
 
@@ -142,7 +140,7 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
         buttonheight = Screen.height * (0.16f);
 
         //DropDown
-        dropdownvalue = dropdownindex.GetComponent<UnityEngine.UI.Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
 
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
@@ -433,7 +431,7 @@ public class Jagscript : MonoBehaviour, ITrackableEventHandler
     void EnableGUI()
     {
         mShowGUIButton = true;
-        Swap.gameObject.SetActive(true);
+        Swap.SetActive(true);
         // the picture moves from the app's folder into the picture folder made in Start
         System.IO.File.Move(System.IO.Path.Combine(Application.persistentDataPath, Screen_Shot_File_Name), folder + Screen_Shot_File_Name);
     }

@@ -44,7 +44,6 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
 
         if (mButton)
         {
-            Color Oldcolor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             // Desktop input by Keyboard Key
@@ -64,7 +63,6 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
         
         if (mButton)
         {
-            Color Oldcolor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             // Desktop input by Keyboard Key
@@ -78,7 +76,7 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
 
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
        
         spellphowidth = Screen.width * 0.19f;
@@ -94,7 +92,7 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             this.mTracker.RegisterTrackableEventHandler(this);
         }
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
 
@@ -128,8 +126,8 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             }
 
 
-            GameObject TNICanvas = GameObject.Find("Canvas");
-            TNICanvas.transform.Find("MSG").gameObject.SetActive(false);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(false);
 
 
 
@@ -156,8 +154,8 @@ public class SamCapscript : MonoBehaviour, ITrackableEventHandler
             AllAudioUS.Stop();
             AllAudioTel.Stop();
 
-            GameObject TNICanvas = GameObject.Find("Canvas");
-            TNICanvas.transform.Find("MSG").gameObject.SetActive(true);
+            GameObject canvas = GameObject.Find("Canvas");
+            canvas.transform.Find("MSG").gameObject.SetActive(true);
         }
     }
 

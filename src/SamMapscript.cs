@@ -44,7 +44,6 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
     { 
         if (mButton == true)
         {
-            Color restoreColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (((Input.GetKeyDown((KeyCode.Return)) && dropdownvalue == 0)) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
@@ -65,7 +64,6 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
 
         if (mButton == true)
         {
-            Color restoreColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (((Input.GetKeyDown((KeyCode.Return)) && dropdownvalue != 0)) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
@@ -82,7 +80,7 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
 
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
 
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
@@ -98,7 +96,7 @@ public class SamMapscript : MonoBehaviour, ITrackableEventHandler
             mTracker.RegisterTrackableEventHandler(this);
         }
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
     // Implementation of the ITrackableEventHandler function called when the

@@ -43,7 +43,6 @@ public class Samclapscript : MonoBehaviour, ITrackableEventHandler
     {
         if (mButton == true)
         {
-            Color restoreColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (((Input.GetKeyDown((KeyCode.Return)) && dropdownvalue == 0)) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 1.9f), spellphowidth, spellphoheight), secondlang)))
@@ -63,7 +62,6 @@ public class Samclapscript : MonoBehaviour, ITrackableEventHandler
 
         if (mButton == true)
         {
-            Color restoreColor = GUI.backgroundColor;
             GUI.backgroundColor = Color.clear;
 
             if (((Input.GetKeyDown((KeyCode.Return)) && dropdownvalue != 0)) || (GUI.Button(new Rect(Screen.width - (this.spellphowidth), Screen.height - (this.spellphoheight * 3f), spellphowidth, spellphoheight), locallang)))
@@ -79,7 +77,7 @@ public class Samclapscript : MonoBehaviour, ITrackableEventHandler
 
     void Update()
     {
-        dropdownvalue = dropdownindex.GetComponent<Dropdown>().value;
+        dropdownvalue = dropdownindex.value;
 
         PlayerPrefs.SetInt("selectedvalue", dropdownvalue);
 
@@ -95,7 +93,7 @@ public class Samclapscript : MonoBehaviour, ITrackableEventHandler
             mTracker.RegisterTrackableEventHandler(this);
         }
 
-        dropdownindex.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("selectedvalue");
+        dropdownindex.value = PlayerPrefs.GetInt("selectedvalue");
     }
 
     // Implementation of the ITrackableEventHandler function called when the
