@@ -104,10 +104,9 @@ public class PuzzleHorse : MonoBehaviour {
 			thesesound.Stop ();
 			aresound.Stop ();
 			horsessound.Stop ();
-			// The assignment yields the new total, e.g. 20 becomes 30 and the label reads
-			// Score:30.
-			int a = score += 10;
-			ScoreUpdate (a);
+			// Shows the new total, e.g. 20 becomes 30 and the label reads Score:30.
+			score += 10;
+			ScoreUpdate (score);
 			// A scored sentence must be built again before it scores again.
 			thisbool = false;
 			isbool = false;

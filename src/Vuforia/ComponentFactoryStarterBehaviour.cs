@@ -15,7 +15,7 @@ namespace Vuforia
 /// This MonoBehaviour is used to trigger the static constructor of the BehaviourComponentFactory
 /// from the main thread - this is necessary because the internal SDK initialization requires
 /// all Vuforia assemblies to be loaded, and setting Application.runInBackground = true
-/// causes the SDK to be initialized from a non-main thread, which results in incompiete
+/// causes the SDK to be initialized from a non-main thread, which results in incomplete
 /// and corrupted assemblies.
 /// </summary>
 public class ComponentFactoryStarterBehaviour : MonoBehaviour
